@@ -1,0 +1,18 @@
+namespace BRIVETO.CP.Auftrag.TALDEVAN
+{
+    public class App : VALVAFEN.App, ILogInManager
+    {
+        public App()
+        {
+            // Runs only after the base constructor has finished.
+            Initialize();
+        }
+
+        public void Initialize()
+        {
+            // Static setting, so it applies process-wide.
+            Framework.Portable.CP.Shared.GlobalParameter.DatabaseDescription =
+                "Scanapp_VALVAFEN";
+        }
+    }
+}

@@ -1,0 +1,24 @@
+using Xamarin.Forms;
+
+namespace BRIVETO.CP.Auftrag.Controls
+{
+    public class ArticleSearchViewCell : ArticleViewCell
+    {
+        public ArticleSearchViewCell() : base()
+        {
+        }
+
+        protected override void Initialize()
+        {
+            base.Initialize();
+
+            // The label is created and bound but never added to the grid, so it is not shown.
+            var lbl1 = new Label()
+            {
+                FontSize = 18
+            };
+            lbl1.SetBinding(Label.TextProperty, "Article.ShowPackUnit2");
+            Grid.SetColumnSpan(lbl1, 2);
+        }
+    }
+}
