@@ -1,3 +1,5 @@
+using BRIVETO.CP.Auftrag.Pages.Login;
+
 namespace BRIVETO.CP.Auftrag.TALDEVAN
 {
     public class App : VALVAFEN.App, ILogInManager

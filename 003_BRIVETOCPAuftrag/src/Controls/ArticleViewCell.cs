@@ -58,7 +58,7 @@ namespace BRIVETO.CP.Auftrag.Controls
             // A transparent 1px image gives the strip a source, so its bound background colour
             // fills the cell.
             ColorImage.Source = "transparent1px.png";
-            ColorImage.SetBinding(BackgroundColorProperty, "Article.ShowColorCode");
+            ColorImage.SetBinding(Image.BackgroundColorProperty, "Article.ShowColorCode");
 
             ArticleNumberLabel = new Label();
             ArticleNumberLabel.SetBinding(Label.TextProperty, "Article.art_no");

@@ -1,7 +1,6 @@
 using System;
 using System.Collections.Generic;
 
-using SWGCP;
 using BRIVETO.CP.Auftrag.DataBase;
 using BRIVETO.CP.Auftrag.Util;
 using PCLCrypto;
@@ -9,6 +8,7 @@ using System.Linq;
 using Framework.Portable.CP.Models.BRIVETO365;
 using Framework.Portable.CP.Helpers;
 using Framework.Portable.CP.Models;
+using Framework.Portable.CP.DataBase;
 
 namespace BRIVETO.CP.Auftrag.Helpers
 {

@@ -3,7 +3,6 @@ using System.Collections.ObjectModel;
 using BRIVETO.CP.Auftrag.ResourceFiles;
 using BRIVETO.CP.Auftrag.Controls;
 using BRIVETO.CP.Auftrag.Helpers;
-using BRIVETO.CP.Auftrag.Models;
 using BRIVETO.CP.Auftrag.Pages.PopUps;
 using BRIVETO.CP.Auftrag.ViewModels;
 using Framework.Portable.CP.DataBase;

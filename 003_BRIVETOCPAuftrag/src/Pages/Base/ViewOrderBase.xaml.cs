@@ -11,12 +11,8 @@ using BRIVETO.CP.Auftrag.ResourceFiles;
 using Framework.Portable.CP.DependencyService;
 using BRIVETO.CP.Auftrag.Helpers;
 using Framework.Portable.CP.Helpers;
-using SWGCP;
 using Newtonsoft.Json;
-using SWGCP.WebServices;
 using BRIVETO.CP.Auftrag.Util;
-using Framework.Portable.CP.Logging;
-using BRIVETO.CP.Auftrag.Logging;
 using Acr.UserDialogs;
 
 namespace BRIVETO.CP.Auftrag.Pages.Base

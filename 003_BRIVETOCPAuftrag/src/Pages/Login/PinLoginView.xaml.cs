@@ -2,7 +2,6 @@ using System;
 
 using Xamarin.Forms;
 
-using SWGCP;
 
 using BRIVETO.CP.Auftrag.DataBase;
 using BRIVETO.CP.Auftrag.Helpers;

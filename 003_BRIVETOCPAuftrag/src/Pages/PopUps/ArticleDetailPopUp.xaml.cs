@@ -1,4 +1,3 @@
-using Framework.Portable.CP.DB.SQLite;
 using Framework.Portable.CP.DependencyService;
 using Framework.Portable.CP.Helpers;
 using Framework.Portable.CP.Models;

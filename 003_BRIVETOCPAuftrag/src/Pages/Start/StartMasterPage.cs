@@ -46,7 +46,7 @@ namespace BRIVETO.CP.Auftrag.Pages.Start
         protected virtual List<MasterPageItem> InitMasterPageItems()
         {
             List<MasterPageItem> lstItems = new List<MasterPageItem>(new[]{
-                new MasterPageItem { Title = AppResources.ArticleSearch.ToUpper(), IconSource = "Search.png", TargetType = typeof (ArticleSearchPage) },
+                new MasterPageItem { Title = AppResources.ArticleSearch.ToUpper(), IconSource = "Search.png", TargetType = typeof (StartDetailPage) },
 
 
                 new MasterPageItem { Title = AppResources.ShoppingCart.ToUpper(), IconSource = "cartMaster.png", TargetType = typeof (ShoppingCartPage)},

@@ -15,7 +15,7 @@ namespace BRIVETO.CP.Auftrag.Pages.Start
             MasterPage = new StartMasterPage();
             MasterPage.LvMaster.ItemSelected += OnItemSelected;
             Master = MasterPage;
-            Detail = new NavigationPage(new ArticleSearchPage());
+            Detail = new NavigationPage(new StartDetailPage());
             IsGestureEnabled = true;
             MasterBehavior = MasterBehavior.Default;
         }

@@ -1,0 +1,70 @@
+// Starts one of the programs as the Android head would, then reads one command a line, runs it on
+// the main thread, lets the work it started finish and prints the screen.
+using System;
+using System.IO;
+using Acr.UserDialogs;
+using Framework.Portable.CP.DependencyService;
+using Xamarin.Forms;
+
+namespace BRIVETO.Host
+{
+    public static class Program
+    {
+        public static int Main(string[] args)
+        {
+            var program = args.Length > 0 ? args[0] : string.Empty;
+            if (program != "customer" && program != "taldevan")
+            {
+                Console.Error.WriteLine("usage: host customer|taldevan");
+                return 2;
+            }
+            Platform.Init();
+            Run(program, Console.In, Console.Out);
+            return 0;
+        }
+
+        /// <summary>Registers the platform's services, starts the program and runs the command loop
+        /// until quit or the end of the input.</summary>
+        public static void Run(string program, TextReader input, TextWriter output)
+        {
+            DependencyService.RegisterSingleton<IDialog>(new ConsoleDialog(input, output));
+            DependencyService.RegisterSingleton<ILocalize>(new ConsoleLocalize());
+            UserDialogs.Instance = new ConsoleUserDialogs(output);
+
+            if (!Step(output, () =>
+                {
+                    if (program == "taldevan")
+                        new BRIVETO.CP.Auftrag.TALDEVAN.App();
+                    else
+                        new BRIVETO.CP.Auftrag.App();
+                }))
+                return;
+
+            string line;
+            while ((line = input.ReadLine()?.Trim()) != null && line != "quit")
+            {
+                if (line.Length == 0)
+                    continue;
+                output.WriteLine("> " + line);
+                Step(output, () => Screen.Execute(line));
+            }
+        }
+
+        static bool Step(TextWriter output, Action action)
+        {
+            var ok = true;
+            try
+            {
+                Platform.MainThread.Run(action);
+            }
+            catch (Exception ex)
+            {
+                output.WriteLine("Fehler: " + (ex is System.Reflection.TargetInvocationException ? ex.InnerException : ex).Message);
+                ok = Application.Current?.MainPage != null;
+            }
+            if (ok)
+                Screen.Print(output);
+            return ok;
+        }
+    }
+}
