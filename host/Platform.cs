@@ -24,6 +24,15 @@ namespace BRIVETO.Host
             Device.PlatformServices = new PlatformServices();
             DependencyService.Register<ISystemResourcesProvider, SystemResourcesProvider>();
         }
+
+        /// <summary>A dialog's answer, given as a platform's modal dialog gives it: once the code that
+        /// asked has run on to its first await.</summary>
+        public static Task<bool> Answer(bool answer)
+        {
+            var dialog = new TaskCompletionSource<bool>();
+            MainThread.Post(_ => dialog.SetResult(answer), null);
+            return dialog.Task;
+        }
     }
 
     /// <summary>

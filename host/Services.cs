@@ -27,7 +27,7 @@ namespace BRIVETO.Host
             output.WriteLine($"Frage: {message} [y] {okText} / [n] {cancelText}");
             var answer = input.ReadLine()?.Trim();
             output.WriteLine("> " + answer);
-            return Task.FromResult(string.Equals(answer, "y", StringComparison.OrdinalIgnoreCase));
+            return Platform.Answer(string.Equals(answer, "y", StringComparison.OrdinalIgnoreCase));
         }
     }
 

@@ -38,7 +38,7 @@ namespace BRIVETO.Tests
         public Task<bool> ShowConfirm(string message, string okText, string cancelText)
         {
             Questions.Add(message);
-            return Task.FromResult(Answers.Count == 0 || Answers.Dequeue());
+            return Platform.Answer(Answers.Count == 0 || Answers.Dequeue());
         }
     }
 

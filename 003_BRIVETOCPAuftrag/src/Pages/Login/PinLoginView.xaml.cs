@@ -60,7 +60,9 @@ namespace BRIVETO.CP.Auftrag.Pages.Login
 
         protected void btnToNormalLogin_Clicked(object sender, EventArgs e)
         {
-
+            // The password login takes the PIN view's place on the login page, for the stored user.
+            if (Parent is ContentPage logInPage)
+                logInPage.Content = new PasswordLoginView(ilm, Application.Current.Properties["userName"].ToString(), true);
         }
     }
 }

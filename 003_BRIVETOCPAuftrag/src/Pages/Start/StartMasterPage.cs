@@ -51,6 +51,7 @@ namespace BRIVETO.CP.Auftrag.Pages.Start
 
                 new MasterPageItem { Title = AppResources.ShoppingCart.ToUpper(), IconSource = "cartMaster.png", TargetType = typeof (ShoppingCartPage)},
                 new MasterPageItem { Title = AppResources.OrderHistory.ToUpper(), IconSource = "archive.png", TargetType = typeof (OrderHistoryPage) },
+                new MasterPageItem { Title = AppResources.OpenOrders.ToUpper(), IconSource = "archive.png", TargetType = typeof (OpenOrdersPage) },
 
                 new MasterPageItem { Title = AppResources.Settings.ToUpper(), IconSource = "setting_y_1.png", TargetType = typeof(SettingsPage) },
 
