@@ -90,13 +90,13 @@ namespace BRIVETO.Tests
             UnreachableUrl = "http://127.0.0.1:" + ((IPEndPoint)listener.LocalEndpoint).Port;
             listener.Stop();
             Platform.Init();
-            DependencyService.RegisterSingleton<IDialog>(Dialog);
-            DependencyService.RegisterSingleton<ILocalize>(new GermanLocalize());
-            UserDialogs.Instance = new ConsoleUserDialogs(TextWriter.Null);
         }
 
         protected AppTest()
         {
+            DependencyService.RegisterSingleton<IDialog>(Dialog);
+            DependencyService.RegisterSingleton<ILocalize>(new GermanLocalize());
+            UserDialogs.Instance = new ConsoleUserDialogs(TextWriter.Null);
             Environment.SetEnvironmentVariable("BRIVETO365_URL", UnreachableUrl);
             foreach (var file in new[] { "Database.sqlite", "masterDataBase.zip", "settings.json" })
                 File.Delete(Path.Combine(AppPath, file));

@@ -1,0 +1,114 @@
+using System.Linq;
+using BRIVETO.CP.Auftrag.Helpers;
+using BRIVETO.CP.Auftrag.Pages;
+using BRIVETO.CP.Auftrag.Pages.Login;
+using BRIVETO.CP.Auftrag.Pages.Settings;
+using BRIVETO.CP.Auftrag.Pages.Start;
+using BRIVETO.CP.Auftrag.ResourceFiles;
+using Framework.Portable.CP.DataBase;
+using Xamarin.Forms;
+using Xunit;
+
+namespace BRIVETO.Tests
+{
+    /// <summary>The screens that the login, settings and start menus open.</summary>
+    public class MenuTests : AppTest
+    {
+        /// <summary>The customer program after an online login of 10001, on the start page.</summary>
+        static void LoggedInCustomer()
+        {
+            using var service = new Service();
+            Run(() => new BRIVETO.CP.Auftrag.App());
+            Do("type txtUserName 10001", "type txtPassword geheim1", "tap btnLogIn");
+            Assert.IsType<StartPage>(Application.Current.MainPage);
+        }
+
+        static void OpenSettingsItem(string title)
+        {
+            Do("menu 4");
+            Assert.IsType<SettingsPage>(Top);
+            Do("select lvSettings " + RowsOf("lvSettings").IndexOf(title));
+        }
+
+        static void Logout() => Do("menu 5");
+
+        [Fact]
+        public void APinIsSetInTheSettingsAndLogsIn()
+        {
+            LoggedInCustomer();
+            OpenSettingsItem(AppResources.SetPin);
+            Assert.IsType<SetPinPage>(Top);
+            Do("type txtPin 1234", "type txtPin 4321");
+            Assert.Equal(AppResources.PinsDoNotMatch, Get<Label>("lblErrorPin").Text);
+            Do("type txtPin 1234");
+            Assert.Equal(AppResources.ConfirmPIN, Get<Label>("lblPin").Text);
+            Do("type txtPin 1234");
+            Assert.Contains(AppResources.PINCreated, Dialog.Toasts);
+            Assert.IsType<SettingsPage>(Top);
+
+            Logout();
+            var login = Assert.IsType<LogInPage>(Application.Current.MainPage);
+            Assert.IsType<PinLoginView>(login.Content);
+            Do("type txtPin 9999");
+            Assert.Equal(AppResources.InvalidPin, Get<Label>("lblErrorPin").Text);
+            Do("type txtPin 1234");
+            Assert.IsType<StartPage>(Application.Current.MainPage);
+        }
+
+        [Fact]
+        public void ThePinViewSwitchesToThePasswordLogin()
+        {
+            LoggedInCustomer();
+            AuthenticationHelper.AddOrChangePin("1234", "10001", true);
+            Logout();
+
+            Do("tap btnToNormalLogin");
+            var login = Assert.IsType<LogInPage>(Application.Current.MainPage);
+            Assert.IsType<PasswordLoginView>(login.Content);
+            Assert.Equal("10001", Get<Entry>("txtUserName").Text);
+            Do("type txtPassword geheim1", "tap btnLogIn");
+            Assert.IsType<StartPage>(Application.Current.MainPage);
+        }
+
+        [Fact]
+        public void ThePinIsDeletedInTheSettings()
+        {
+            LoggedInCustomer();
+            AuthenticationHelper.AddOrChangePin("1234", "10001", true);
+
+            Dialog.Answers.Enqueue(false);
+            OpenSettingsItem(AppResources.DeletePin);
+            Assert.IsType<SettingsPage>(Top);
+            Assert.True(AuthenticationHelper.CheckPIN("10001", "1234"));
+
+            Do("select lvSettings " + RowsOf("lvSettings").IndexOf(AppResources.DeletePin));
+            Assert.Contains(AppResources.ConfirmPINDelete, Dialog.Questions);
+            Assert.Contains(AppResources.PINDeleted, Dialog.Toasts);
+            Assert.IsType<SettingsPage>(Top);
+            Assert.False(AuthenticationHelper.CheckPIN("10001", "1234"));
+
+            Logout();
+            Assert.IsType<PasswordLoginView>(((LogInPage)Application.Current.MainPage).Content);
+        }
+
+        [Fact]
+        public void AnOpenOrderFromTheStartMenuIsPlacedInTheCart()
+        {
+            LoggedInCustomer();
+            ShoppingCartHelper.AddArticleToOrderPos(new MasterDataDb().GetArticleByNumber("100100"), 10);
+            var openOrder = ShoppingCartHelper.Order.ID;
+            ShoppingCartHelper.NewOrder();
+
+            Do("menu 3");
+            Assert.IsType<OpenOrdersPage>(Top);
+            Assert.Equal(AppResources.OpenOrders, Top.Title);
+            Assert.EndsWith("| 1", Assert.Single(RowsOf("articlesListView")));
+
+            Do("select articlesListView 0");
+            Assert.Contains(AppResources.PlaceOrderInShoppingCart, Dialog.Questions);
+            Assert.Contains(AppResources.OrderAddedToShoppingCart, Dialog.Toasts);
+            Assert.Equal(openOrder, ShoppingCartHelper.Order.ID);
+            Assert.Equal("100100", ShoppingCartHelper.Order.OrderPositions.Single().ArtNo);
+        }
+    }
+}
