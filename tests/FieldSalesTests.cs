@@ -91,6 +91,29 @@ namespace BRIVETO.Tests
         }
 
         [Fact]
+        public void ANewOrderSavesOrDiscardsTheCurrentOne()
+        {
+            StartTaldevan();
+            ChooseCustomer("Weber");
+            Do("tap toolbarFinishCustomerSelection");
+            var first = ShoppingCartHelper.Order.ID;
+
+            Do("menu 0");
+            Assert.Contains(AppResources.SaveCurrentOrderAndCreateNewOne, Dialog.Questions);
+            Assert.IsType<NewOrderPageVALVAFEN>(Top);
+            Assert.Equal(first, new LocalDataDb().GetOrderModels(false).Single().ID);
+            Assert.NotEqual(first, ShoppingCartHelper.Order.ID);
+            Assert.Null(ShoppingCartHelper.Order.Kundennummer);
+
+            ChooseCustomer("Vries");
+            Do("tap toolbarFinishCustomerSelection");
+            Dialog.Answers.Enqueue(false);
+            Do("menu 0");
+            Assert.Single(new LocalDataDb().GetOrderModels(false));
+            Assert.Null(ShoppingCartHelper.Order.Kundennummer);
+        }
+
+        [Fact]
         public void ASearchWithoutMatchFindsNoCustomer()
         {
             StartTaldevan();

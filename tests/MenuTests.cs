@@ -92,6 +92,50 @@ namespace BRIVETO.Tests
         }
 
         [Fact]
+        public void TheSettingsUpdateTheDatabaseToggleTheScanConfirmationAndShowTheVersion()
+        {
+            LoggedInCustomer();
+            var downloaded = new BRIVETO.CP.Auftrag.DataBase.LocalDataDb().GetDbLastUpdated();
+            using (new Service())
+            {
+                Dialog.Answers.Enqueue(false);
+                OpenSettingsItem(AppResources.UpdateDatabase);
+                Assert.IsType<SettingsPage>(Top);
+                Assert.Equal(downloaded, new BRIVETO.CP.Auftrag.DataBase.LocalDataDb().GetDbLastUpdated());
+
+                Do("select lvSettings 0");
+                Assert.Contains(AppResources.UpdateDatabase, Dialog.Questions);
+                Assert.IsType<SettingsPage>(Top);
+                Assert.True(new BRIVETO.CP.Auftrag.DataBase.LocalDataDb().GetDbLastUpdated() > downloaded);
+            }
+
+            var toggle = RowsOf("lvSettings").FindIndex(t => t.StartsWith(AppResources.ConfirmScannedArticles));
+            Assert.Equal(AppResources.ConfirmScannedArticles + AppResources.Yes, RowsOf("lvSettings")[toggle]);
+            Do("select lvSettings " + toggle);
+            Assert.Equal(AppResources.ConfirmScannedArticles + AppResources.No, RowsOf("lvSettings")[toggle]);
+            Assert.False(Framework.Portable.CP.Shared.GlobalParameter.ConfirmScannedArticle);
+
+            OpenSettingsItem(AppResources.About);
+            Assert.Equal("1.0.0.0", Get<Label>("lblAppVersion").Text);
+        }
+
+        [Fact]
+        public void ThePasswordIsChangedFromTheSettings()
+        {
+            LoggedInCustomer();
+            using var service = new Service();
+            OpenSettingsItem(AppResources.ChangePassword);
+            Do("type txtPasswordOld falsch1", "type txtPassword1 neues-pw1", "type txtPassword2 neues-pw1", "tap btnChangePassword");
+            Assert.Contains(AppResources.WrongCurrentPassword, Dialog.Toasts);
+            Assert.IsType<SetPasswordPage>(Top);
+
+            Do("type txtPasswordOld geheim1", "tap btnChangePassword");
+            Assert.Contains(AppResources.ReloginRequiredPWReset, Dialog.Toasts);
+            Assert.IsType<LogInPage>(Application.Current.MainPage);
+            Assert.True(AuthenticationHelper.CheckCredentials("10001", "neues-pw1"));
+        }
+
+        [Fact]
         public void AnOpenOrderFromTheStartMenuIsPlacedInTheCart()
         {
             LoggedInCustomer();

@@ -63,6 +63,38 @@ namespace BRIVETO.Tests
             Assert.Equal(3, Assert.Single(ShoppingCartHelper.Order.OrderPositions).Menge);
         }
 
+        [Fact]
+        public void TheCartPageChangesDeletesAndEmptiesPositions()
+        {
+            StartWithTestLogin();
+            Do("type txtArticleNo 100", "complete txtArticleNo", "select lvArticles 0", "tap OK", "select lvArticles 1", "tap OK");
+            Do("menu 1");
+            Assert.Equal(2, RowsOf("lvArticles").Count);
+
+            Do("select lvArticles 0");
+            Assert.IsType<ShoppingCartPopup>(Top);
+            Do("type txtAmount 12", "tap OK");
+            Assert.Equal("15", Get<Entry>("txtAmount").Text);
+            Do("tap OK");
+            Assert.IsType<BRIVETO.CP.Auftrag.Pages.ShoppingCartPage>(Top);
+            Assert.EndsWith("| 15", RowsOf("lvArticles")[0]);
+            Assert.Equal(15, ShoppingCartHelper.Order.OrderPositions[0].Menge);
+
+            Do("select lvArticles 1", "tap Artikel entfernen");
+            Assert.Contains(AppResources.ArticleDeleted, Dialog.Toasts);
+            Assert.Single(RowsOf("lvArticles"));
+
+            Dialog.Answers.Enqueue(false);
+            Do("tap btnEmptyShoppingCart");
+            Assert.Single(RowsOf("lvArticles"));
+            Do("tap btnEmptyShoppingCart");
+            Assert.Empty(RowsOf("lvArticles"));
+            Assert.Empty(ShoppingCartHelper.Order.OrderPositions);
+
+            Do("tap " + AppResources.FinishOrder);
+            Assert.Contains(AppResources.NotPossibleWithTestUser, Dialog.Toasts);
+        }
+
         static Article Article(int packUnit, int minimum) => new Article { art_no = "1", pack_unit_1 = packUnit, z_pack_unit = minimum };
 
         static void OrderOfType(int orderType)
