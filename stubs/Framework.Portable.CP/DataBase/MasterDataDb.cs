@@ -14,7 +14,7 @@ namespace Framework.Portable.CP.DataBase
 {
     public class MasterDataDb
     {
-        public const string FileName = "Database.sqlite";
+        const string FileName = "Database.sqlite";
 
         public static List<CountryTranslation> CountryTranslations { get; set; }
 

@@ -16,7 +16,7 @@ namespace Framework.Portable.CP.Helpers
     {
         static readonly HttpClient client = new HttpClient { Timeout = TimeSpan.FromSeconds(30) };
 
-        public static string BaseUrl
+        static string BaseUrl
         {
             get
             {
