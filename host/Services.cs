@@ -33,13 +33,9 @@ namespace BRIVETO.Host
 
     public class ConsoleLocalize : ILocalize
     {
-        CultureInfo culture;
-
         /// <summary>The culture from LANG (as de_DE.UTF-8), German when none is set.</summary>
         public CultureInfo GetCurrentCultureInfo()
         {
-            if (culture != null)
-                return culture;
             var lang = Environment.GetEnvironmentVariable("LANG")?.Split('.')[0].Replace('_', '-');
             try
             {
@@ -53,7 +49,6 @@ namespace BRIVETO.Host
 
         public void SetLocale(CultureInfo ci)
         {
-            culture = ci;
             CultureInfo.CurrentCulture = ci;
             CultureInfo.CurrentUICulture = ci;
         }

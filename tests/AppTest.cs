@@ -119,6 +119,23 @@ namespace BRIVETO.Tests
 
         protected static void Run(Action action) => Platform.MainThread.Run(action);
 
+        protected static void StartCustomerProgram() => Run(() => new BRIVETO.CP.Auftrag.App());
+
+        protected static void StartTaldevan() => Run(() => new BRIVETO.CP.Auftrag.TALDEVAN.App());
+
+        /// <summary>The login page's steps: user name, password, a two-factor code where one is given.</summary>
+        protected static void LogIn(string user, string password, string code = null)
+        {
+            Do("type txtUserName " + user, "type txtPassword " + password);
+            if (code != null)
+                Do("type txt2FACode " + code);
+            Do("tap btnLogIn");
+        }
+
+        /// <summary>The field-sales customer search, taking the first customer found.</summary>
+        protected static void ChooseCustomer(string searchTerm) =>
+            Do("type txtSearchTerm " + searchTerm, "tap btnSearchCustomer", "select lvCustomers 0");
+
         /// <summary>One of the host's commands on the page on top.</summary>
         protected static void Do(params string[] commands)
         {

@@ -24,18 +24,6 @@ namespace BRIVETO.Tests
     /// <summary>The jobs that go through the back end, started on a free loopback port.</summary>
     public class BackEndTests : AppTest
     {
-        static void StartCustomerProgram() => Run(() => new BRIVETO.CP.Auftrag.App());
-
-        static void StartTaldevan() => Run(() => new BRIVETO.CP.Auftrag.TALDEVAN.App());
-
-        static void LogIn(string user, string password, string code = null)
-        {
-            Do("type txtUserName " + user, "type txtPassword " + password);
-            if (code != null)
-                Do("type txt2FACode " + code);
-            Do("tap btnLogIn");
-        }
-
         static string Code(string key) => new Totp(Base32Encoding.ToBytes(key)).ComputeTotp();
 
         [Fact]
@@ -255,8 +243,8 @@ namespace BRIVETO.Tests
         {
             StartTaldevan();
             LogIn(user, "geheim1");
-            Do("type txtSearchTerm Weber", "tap btnSearchCustomer", "select lvCustomers 0", "tap toolbarFinishCustomerSelection",
-               "pick orderTypePicker " + orderTypeIndex, "tap OK");
+            ChooseCustomer("Weber");
+            Do("tap toolbarFinishCustomerSelection", "pick orderTypePicker " + orderTypeIndex, "tap OK");
         }
 
         static void AddArticleAndFinish()

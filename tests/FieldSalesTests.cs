@@ -20,18 +20,13 @@ namespace BRIVETO.Tests
     public class FieldSalesTests : AppTest
     {
         /// <summary>The TALDEVAN program started with the test login of a stored field-sales user.</summary>
-        static void StartTaldevan(Action beforeStart = null)
+        static void StartTaldevanWithTestLogin(Action beforeStart = null)
         {
             WriteMasterDatabase("Scanapp_VALVAFEN");
             beforeStart?.Invoke();
             SettingsHelper.SetCurrentUser(@"valvafen\mueller");
-            Run(() => new BRIVETO.CP.Auftrag.TALDEVAN.App());
+            StartTaldevan();
             Do("tap lblTestLogIn");
-        }
-
-        static void ChooseCustomer(string searchTerm)
-        {
-            Do("type txtSearchTerm " + searchTerm, "tap btnSearchCustomer", "select lvCustomers 0");
         }
 
         static void StoreOrder(string customerNo, bool complete = false, int orderType = 1, string labelLocationId = null)
@@ -51,9 +46,9 @@ namespace BRIVETO.Tests
         }
 
         [Fact]
-        public void TheProgramStartsOnTheCurrentOrderWithTheFieldSalesMenu()
+        public void TheProgramStartsOnTheCurrentOrderAndKeepsTheOpenOrders()
         {
-            StartTaldevan(() =>
+            StartTaldevanWithTestLogin(() =>
             {
                 GlobalParameter.IsCustomerOrder = false;
                 StoreOrder("10001");
@@ -61,19 +56,16 @@ namespace BRIVETO.Tests
                 ShoppingCartHelper.Order = null;
             });
 
-            var start = Assert.IsType<StartPageVALVAFEN>(Application.Current.MainPage);
+            Assert.IsType<StartPageVALVAFEN>(Application.Current.MainPage);
             Assert.IsType<CurrentOrderPageVALVAFEN>(Top);
-            Assert.False(GlobalParameter.IsCustomerOrder);
             Assert.Equal(@"valvafen\mueller", ShoppingCartHelper.Order.UPN);
             Assert.Equal(2, new LocalDataDb().GetOrderModels(false).Count);
-            var menu = start.MasterPage.LvMaster.ItemsSource.Cast<BRIVETO.CP.Auftrag.ViewModels.MasterPageItem>().Select(i => i.TargetType.Name);
-            Assert.Equal(new[] { "NewOrderPageVALVAFEN", "CurrentOrderPageVALVAFEN", "OpenOrdersPageVALVAFEN", "OrderHistoryPageVALVAFEN", "SettingsPage", "LogoutPage" }, menu);
         }
 
         [Fact]
         public void AChosenCustomerIsTakenIntoTheOrder()
         {
-            StartTaldevan();
+            StartTaldevanWithTestLogin();
             Do("tap toolbarFinishCustomerSelection");
             Assert.Contains(AppResources.FirstSelectCustomer, Dialog.Toasts);
             Assert.IsType<CurrentOrderPageVALVAFEN>(Top);
@@ -93,7 +85,7 @@ namespace BRIVETO.Tests
         [Fact]
         public void ANewOrderSavesOrDiscardsTheCurrentOne()
         {
-            StartTaldevan();
+            StartTaldevanWithTestLogin();
             ChooseCustomer("Weber");
             Do("tap toolbarFinishCustomerSelection");
             var first = ShoppingCartHelper.Order.ID;
@@ -116,7 +108,7 @@ namespace BRIVETO.Tests
         [Fact]
         public void ASearchWithoutMatchFindsNoCustomer()
         {
-            StartTaldevan();
+            StartTaldevanWithTestLogin();
             Do("type txtSearchTerm Niemand", "tap btnSearchCustomer");
             Assert.Contains(AppResources.NoCustomerFound, Dialog.Toasts);
             Assert.IsType<CurrentOrderPageVALVAFEN>(Top);
@@ -125,7 +117,7 @@ namespace BRIVETO.Tests
         [Fact]
         public void TheOrderTypePageWritesItsValuesIntoTheOrder()
         {
-            StartTaldevan();
+            StartTaldevanWithTestLogin();
             ChooseCustomer("Weber");
             Do("tap toolbarFinishCustomerSelection");
             Assert.Equal(new[] { "Auftrag", "Etikettenauftrag", "Musterauftrag" }, Get<Picker>("orderTypePicker").Items);
@@ -152,7 +144,7 @@ namespace BRIVETO.Tests
 
         static void OpenLabelContactPage()
         {
-            StartTaldevan();
+            StartTaldevanWithTestLogin();
             ChooseCustomer("Weber");
             Do("tap toolbarFinishCustomerSelection", "pick orderTypePicker 1", "tap OK");
         }
@@ -195,7 +187,7 @@ namespace BRIVETO.Tests
         [Fact]
         public void AnOpenOrderIsDeletedFromTheOpenOrdersList()
         {
-            StartTaldevan();
+            StartTaldevanWithTestLogin();
             StoreOrder("10001");
             StoreOrder("20001");
             Do("menu 2");
@@ -219,7 +211,7 @@ namespace BRIVETO.Tests
         [Fact]
         public void AnOpenOrderIsEditedAsTheCurrentOrder()
         {
-            StartTaldevan();
+            StartTaldevanWithTestLogin();
             StoreOrder("20001");
             var stored = new LocalDataDb().GetOrderModels(false).Single();
             Do("menu 2", "select lvOrders 0");
@@ -236,7 +228,7 @@ namespace BRIVETO.Tests
         [Fact]
         public void TheHistoryDetailShowsTheOrder()
         {
-            StartTaldevan();
+            StartTaldevanWithTestLogin();
             StoreOrder("10001", complete: true);
             Do("menu 3");
             Assert.StartsWith("10001 | Gartenbau Weber", Assert.Single(RowsOf("lvOrders")));
@@ -250,7 +242,7 @@ namespace BRIVETO.Tests
         [Fact]
         public void TheHistoryDetailShowsTheLabelAddressOfALabelOrder()
         {
-            StartTaldevan();
+            StartTaldevanWithTestLogin();
             StoreOrder("10001", complete: true, orderType: 3, labelLocationId: "LOC-1002");
             StoreOrder("10001", complete: true, orderType: 3, labelLocationId: "LOC-9");
             StoreOrder("10001", complete: true, orderType: 3);

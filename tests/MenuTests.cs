@@ -18,8 +18,8 @@ namespace BRIVETO.Tests
         static void LoggedInCustomer()
         {
             using var service = new Service();
-            Run(() => new BRIVETO.CP.Auftrag.App());
-            Do("type txtUserName 10001", "type txtPassword geheim1", "tap btnLogIn");
+            StartCustomerProgram();
+            LogIn("10001", "geheim1");
             Assert.IsType<StartPage>(Application.Current.MainPage);
         }
 

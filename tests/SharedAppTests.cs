@@ -22,7 +22,7 @@ namespace BRIVETO.Tests
         static void StartWithTestLogin()
         {
             WriteMasterDatabase();
-            Run(() => new BRIVETO.CP.Auftrag.App());
+            StartCustomerProgram();
             Do("tap lblTestLogIn");
         }
 

@@ -27,6 +27,7 @@ namespace BRIVETO.CP.Auftrag.VALVAFEN
                 return;
             }
 
+            if (ShoppingCartHelper.Order == null) ShoppingCartHelper.NewOrderVALVAFEN();
             MainPage = new StartPageVALVAFEN();
         }
     }

@@ -72,7 +72,7 @@ namespace Framework.Portable.CP.DataBase
         public List<OrderType> GetOrderTypes(UserHelper.UsernameTypes usernameType)
         {
             return Read(c => c.Table<OrderType>().OrderBy(o => o.OrderType_ID).ToList())
-                .Where(o => (o.UserTypes ?? string.Empty).Split(',').Contains(usernameType.ToString()))
+                .Where(o => o.UserTypes.Split(',').Contains(usernameType.ToString()))
                 .ToList();
         }
 

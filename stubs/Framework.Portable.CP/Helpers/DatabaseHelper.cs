@@ -20,7 +20,7 @@ namespace Framework.Portable.CP.Helpers
             try
             {
                 using (var response = await WebserviceHelper.SendAsync(HttpMethod.Get,
-                    "/masterdata?description=" + Uri.EscapeDataString(description ?? string.Empty), null, token).ConfigureAwait(false))
+                    "/masterdata?description=" + Uri.EscapeDataString(description), null, token).ConfigureAwait(false))
                 {
                     if (!response.IsSuccessStatusCode)
                         return default(DateTime);

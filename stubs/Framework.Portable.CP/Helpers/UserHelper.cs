@@ -19,7 +19,6 @@ namespace Framework.Portable.CP.Helpers
 
         public static bool CheckUsernameType(UsernameTypes usernameType, string userName)
         {
-            userName = userName ?? string.Empty;
             switch (usernameType)
             {
                 case UsernameTypes.Number:

@@ -69,7 +69,7 @@ namespace Framework.Portable.CP.Helpers
 
         public bool? IsTwoFactorEnabled(string upn)
         {
-            return Call<bool?>(HttpMethod.Get, "/auth/twofactor?upn=" + Uri.EscapeDataString(upn ?? string.Empty));
+            return Call<bool?>(HttpMethod.Get, "/auth/twofactor?upn=" + Uri.EscapeDataString(upn));
         }
 
         public AuthLoginResponse AuthenticateCustomerWebService(AuthLoginRequest request)
@@ -89,7 +89,7 @@ namespace Framework.Portable.CP.Helpers
 
         public bpartners GetCustomerFromWebService(string customerNo)
         {
-            return Call<bpartners>(HttpMethod.Get, "/customers/" + Uri.EscapeDataString(customerNo ?? string.Empty));
+            return Call<bpartners>(HttpMethod.Get, "/customers/" + Uri.EscapeDataString(customerNo));
         }
 
         public Task<PartyLocationPostalAddressV2> AddOrModifyPostalAddress(PartyLocationPostalAddressPostModel postalAddress)

@@ -1,5 +1,4 @@
 using System.Collections.Generic;
-using BRIVETO.CP.Auftrag.Helpers;
 using BRIVETO.CP.Auftrag.Pages.Login;
 using BRIVETO.CP.Auftrag.Pages.Settings;
 using BRIVETO.CP.Auftrag.Pages.Start;
@@ -15,25 +14,12 @@ namespace BRIVETO.CP.Auftrag.VALVAFEN.Pages.Start
     /// </summary>
     public class StartPageVALVAFEN : StartPage
     {
-        // Field initializers run before the base constructor, whose article search would otherwise
-        // restore the cart with LoadShoppingCart and so delete all but the newest open order.
-        private readonly bool orderReady = EnsureOrder();
-
         public StartPageVALVAFEN()
         {
             MasterPage = new StartMasterPageVALVAFEN();
             MasterPage.LvMaster.ItemSelected += OnItemSelected;
             Master = MasterPage;
             Detail = new NavigationPage(new CurrentOrderPageVALVAFEN());
-        }
-
-        private static bool EnsureOrder()
-        {
-            if (ShoppingCartHelper.Order == null)
-            {
-                ShoppingCartHelper.NewOrderVALVAFEN();
-            }
-            return true;
         }
     }
 
