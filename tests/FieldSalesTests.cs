@@ -106,6 +106,19 @@ namespace BRIVETO.Tests
         }
 
         [Fact]
+        public void TheTestUserCannotFinishAnOrder()
+        {
+            StartTaldevanWithTestLogin();
+            ChooseCustomer("Weber");
+            Do("tap toolbarFinishCustomerSelection", "tap OK", "type txtArticleNo 100100", "complete txtArticleNo", "select lvArticles 0", "tap OK",
+               "tap toolbarItemShoppingCart");
+            Dialog.Toasts.Clear();
+            Do("tap " + AppResources.FinishOrder);
+            Assert.Equal(AppResources.NotPossibleWithTestUser, Assert.Single(Dialog.Toasts));
+            Assert.IsType<ShoppingCartPageVALVAFEN>(Top);
+        }
+
+        [Fact]
         public void ASearchWithoutMatchFindsNoCustomer()
         {
             StartTaldevanWithTestLogin();

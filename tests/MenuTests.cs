@@ -6,6 +6,7 @@ using BRIVETO.CP.Auftrag.Pages.Settings;
 using BRIVETO.CP.Auftrag.Pages.Start;
 using BRIVETO.CP.Auftrag.ResourceFiles;
 using Framework.Portable.CP.DataBase;
+using Framework.Portable.CP.Helpers;
 using Xamarin.Forms;
 using Xunit;
 
@@ -136,12 +137,14 @@ namespace BRIVETO.Tests
         }
 
         [Fact]
-        public void AnOpenOrderFromTheStartMenuIsPlacedInTheCart()
+        public void AnOpenOrderFromTheStartMenuIsPlacedInTheCartAfterTheCurrentOneIsSaved()
         {
             LoggedInCustomer();
             ShoppingCartHelper.AddArticleToOrderPos(new MasterDataDb().GetArticleByNumber("100100"), 10);
             var openOrder = ShoppingCartHelper.Order.ID;
+            // A cart whose positions are not stored yet, as an order put in from the history leaves it.
             ShoppingCartHelper.NewOrder();
+            ShoppingCartHelper.Order.AddOrderPos(new MasterDataDb().GetArticleByNumber("100200").ConvertArticle2OrderPos());
 
             Do("menu 3");
             Assert.IsType<OpenOrdersPage>(Top);
@@ -149,10 +152,11 @@ namespace BRIVETO.Tests
             Assert.EndsWith("| 1", Assert.Single(RowsOf("articlesListView")));
 
             Do("select articlesListView 0");
-            Assert.Contains(AppResources.PlaceOrderInShoppingCart, Dialog.Questions);
+            Assert.Contains(AppResources.SaveCurrentOrder, Dialog.Questions);
             Assert.Contains(AppResources.OrderAddedToShoppingCart, Dialog.Toasts);
             Assert.Equal(openOrder, ShoppingCartHelper.Order.ID);
-            Assert.Equal("100100", ShoppingCartHelper.Order.OrderPositions.Single().ArtNo);
+            Do("menu 1");
+            Assert.StartsWith("100100 |", Assert.Single(RowsOf("lvArticles")));
         }
     }
 }

@@ -76,6 +76,7 @@ namespace BRIVETO.Tests
             Do("type txtAmount 12", "tap OK");
             Assert.Equal("15", Get<Entry>("txtAmount").Text);
             Do("tap OK");
+            Assert.EndsWith(" " + AppResources.Added, Dialog.Toasts.Last());
             Assert.IsType<BRIVETO.CP.Auftrag.Pages.ShoppingCartPage>(Top);
             Assert.EndsWith("| 15", RowsOf("lvArticles")[0]);
             Assert.Equal(15, ShoppingCartHelper.Order.OrderPositions[0].Menge);

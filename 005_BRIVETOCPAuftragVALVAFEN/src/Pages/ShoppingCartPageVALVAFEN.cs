@@ -1,5 +1,9 @@
 using System;
 using BRIVETO.CP.Auftrag.Pages;
+using BRIVETO.CP.Auftrag.ResourceFiles;
+using Framework.Portable.CP.DependencyService;
+using Framework.Portable.CP.Shared;
+using Xamarin.Forms;
 using BRIVETO.CP.Auftrag.VALVAFEN.Pages.Order;
 
 namespace BRIVETO.CP.Auftrag.VALVAFEN.Pages
@@ -11,6 +15,13 @@ namespace BRIVETO.CP.Auftrag.VALVAFEN.Pages
     {
         protected override void FinishOrder(object sender, EventArgs e)
         {
+            // Test users can never reach the order page.
+            if (GlobalParameter.IsTestRun)
+            {
+                DependencyService.Get<IDialog>().ShowToast(AppResources.NotPossibleWithTestUser, 2000);
+                return;
+            }
+
             Navigation.PushAsync(new OrderDetailPageVALVAFEN());
         }
     }

@@ -85,6 +85,8 @@ namespace BRIVETO.CP.Auftrag.Pages.Base
 
             if (result)
             {
+                OrderModel selectedOrder = new LocalDataDb().GetOrderModelById((e.SelectedItem as OrderViewModel).OrderID);
+
                 if (ShoppingCartHelper.HasCurrentOrderPositions())
                 {
                     bool saveResult = await DependencyService.Get<IDialog>().ShowConfirm(AppResources.SaveCurrentOrder, AppResources.Save, AppResources.CancelVerwerfen);
@@ -94,7 +96,7 @@ namespace BRIVETO.CP.Auftrag.Pages.Base
                 }
 
                 ShoppingCartHelper.NewOrder();
-                ShoppingCartHelper.PlaceOrder((e.SelectedItem as OrderViewModel).OrderID);
+                ShoppingCartHelper.Order = selectedOrder;
 
                 DependencyService.Get<IDialog>().ShowToast(AppResources.OrderAddedToShoppingCart, 2000);
             }

@@ -83,7 +83,7 @@ namespace BRIVETO.CP.Auftrag.Pages.PopUps
             // subscribers get it twice for one update.
             MessagingCenter.Send(this, "ChangeArticle");
 
-            DependencyService.Get<IDialog>().ShowToast(lblArticleDesc1.Text + AppResources.Added, 1800);
+            DependencyService.Get<IDialog>().ShowToast($"{lblArticleDesc1.Text} {AppResources.Added}", 1800);
 
             DismissPopUp();
         }

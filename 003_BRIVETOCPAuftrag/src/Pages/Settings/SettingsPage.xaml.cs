@@ -26,11 +26,11 @@ namespace BRIVETO.CP.Auftrag.Pages.Settings
             if (GlobalParameter.IsTestRun == false)
             {
                 pageItems.Add(new MasterPageItem { Title = AppResources.ChangePassword, IconSource = "password.png", TargetType = typeof(SetPasswordPage) });
+                pageItems.Add(new MasterPageItem { Title = AppResources.SetPin, IconSource = "password.png", TargetType = typeof(SetPinPage) });
+                pageItems.Add(new MasterPageItem { Title = AppResources.DeletePin, IconSource = "password.png", TargetType = typeof(DeletePinPage) });
             }
             // The title ends in ": Yes" or ": No"; OnItemSelected flips it by matching that
             // suffix.
-            pageItems.Add(new MasterPageItem { Title = AppResources.SetPin, IconSource = "password.png", TargetType = typeof(SetPinPage) });
-            pageItems.Add(new MasterPageItem { Title = AppResources.DeletePin, IconSource = "password.png", TargetType = typeof(DeletePinPage) });
             pageItems.Add(new MasterPageItem { Title = AppResources.ConfirmScannedArticles + ( GlobalParameter.ConfirmScannedArticle ? AppResources.Yes : AppResources.No ), IconSource = "scan_24.png", ApplicationCurrentProperty_Key = "ConfirmScannedArticles", TogglesApplicationProperties = true});
             pageItems.Add(new MasterPageItem { Title = AppResources.About, IconSource = "info.png", TargetType = typeof(AboutPage) });
 
