@@ -1,14 +1,18 @@
 // Stand-in for the Xamarin.Forms platform that the Android head installs: Device.PlatformServices,
-// the system resources and a main thread whose SynchronizationContext runs the async-void work of
-// the app's handlers. Used by the host program and by the tests.
+// the system resources, the store of Application.Properties and a main thread whose
+// SynchronizationContext runs the async-void work of the app's handlers. Used by the host program
+// and by the tests.
 using System;
 using System.Collections.Concurrent;
+using System.Collections.Generic;
 using System.IO;
 using System.Reflection;
 using System.Security.Cryptography;
 using System.Text;
 using System.Threading;
 using System.Threading.Tasks;
+using Framework.Portable.CP.Shared;
+using Newtonsoft.Json;
 using Xamarin.Forms;
 using Xamarin.Forms.Internals;
 
@@ -23,6 +27,7 @@ namespace BRIVETO.Host
         {
             Device.PlatformServices = new PlatformServices();
             DependencyService.Register<ISystemResourcesProvider, SystemResourcesProvider>();
+            DependencyService.Register<IDeserializer, PropertiesFile>();
         }
 
         /// <summary>A dialog's answer, given as a platform's modal dialog gives it: once the code that
@@ -100,6 +105,23 @@ namespace BRIVETO.Host
     class SystemResourcesProvider : ISystemResourcesProvider
     {
         public IResourceDictionary GetSystemResources() => new ResourceDictionary();
+    }
+
+    /// <summary>Keeps Application.Properties across starts in a file of the app folder; Xamarin.Forms
+    /// reads it with the first Properties and writes it when the app goes to sleep.</summary>
+    class PropertiesFile : IDeserializer
+    {
+        static string FilePath => Path.Combine(GlobalParameter.GetAppPath(), "properties.json");
+
+        public Task<IDictionary<string, object>> DeserializePropertiesAsync() => Task.FromResult(File.Exists(FilePath)
+            ? JsonConvert.DeserializeObject<IDictionary<string, object>>(File.ReadAllText(FilePath))
+            : null);
+
+        public Task SerializePropertiesAsync(IDictionary<string, object> properties)
+        {
+            File.WriteAllText(FilePath, JsonConvert.SerializeObject(properties));
+            return Task.CompletedTask;
+        }
     }
 
     class PlatformServices : IPlatformServices

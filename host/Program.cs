@@ -1,8 +1,11 @@
 // Starts one of the programs as the Android head would, then reads one command a line, runs it on
-// the main thread, lets the work it started finish and prints the screen.
+// the main thread, lets the work it started finish and prints the screen. At the end the app goes
+// to sleep, as on a phone, and so keeps its properties.
 using System;
 using System.IO;
 using Acr.UserDialogs;
+using BRIVETO.CP.Auftrag;
+using BRIVETO.CP.Auftrag.Views;
 using Framework.Portable.CP.DependencyService;
 using Xamarin.Forms;
 
@@ -24,7 +27,7 @@ namespace BRIVETO.Host
         }
 
         /// <summary>Registers the platform's services, starts the program and runs the command loop
-        /// until quit or the end of the input.</summary>
+        /// until quit or the end of the input, answering the scan button as the Android head does.</summary>
         public static void Run(string program, TextReader input, TextWriter output)
         {
             DependencyService.RegisterSingleton<IDialog>(new ConsoleDialog(input, output));
@@ -40,6 +43,8 @@ namespace BRIVETO.Host
                 }))
                 return;
 
+            var scanner = new ConsoleScanner(input, output);
+            MessagingCenter.Subscribe<ArticleSearchView, NativeNavigationArgs>(scanner, BRIVETO.CP.Auftrag.App.NativeNavigationMessage, scanner.Scan);
             string line;
             while ((line = input.ReadLine()?.Trim()) != null && line != "quit")
             {
@@ -48,6 +53,8 @@ namespace BRIVETO.Host
                 output.WriteLine("> " + line);
                 Step(output, () => Screen.Execute(line));
             }
+            MessagingCenter.Unsubscribe<ArticleSearchView, NativeNavigationArgs>(scanner, BRIVETO.CP.Auftrag.App.NativeNavigationMessage);
+            Platform.MainThread.Run(() => Application.Current.SendSleep());
         }
 
         static bool Step(TextWriter output, Action action)

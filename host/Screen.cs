@@ -6,7 +6,9 @@ using System.Globalization;
 using System.IO;
 using System.Linq;
 using System.Reflection;
+using System.Threading;
 using BRIVETO.CP.Auftrag.Pages.Start;
+using Framework.Portable.CP.Shared;
 using Rg.Plugins.Popup.Services;
 using Xamarin.Forms;
 
@@ -127,6 +129,9 @@ namespace BRIVETO.Host
                         for (var i = 0; i < picker.Items.Count; i++)
                             output.WriteLine($"  {(i == picker.SelectedIndex ? "*" : " ")}{i}: {picker.Items[i]}");
                         break;
+                    case Image image when image.Source is StreamImageSource source:
+                        output.WriteLine($"Image{Name(image)}: {SavePicture(names.TryGetValue(image, out var name) ? name : "Image", source)}");
+                        break;
                     case DatePicker date:
                         output.WriteLine($"DatePicker{Name(date)}: {date.Date:yyyy-MM-dd}");
                         break;
@@ -140,6 +145,20 @@ namespace BRIVETO.Host
             }
             if (Application.Current.MainPage is MasterDetailPage masterDetail && masterDetail.Master is StartMasterPage menu)
                 output.WriteLine("Menü: " + string.Join(" | ", Rows(menu.LvMaster).Cast<object>().Select((item, i) => $"{i} {RowText(menu.LvMaster, item)}")));
+        }
+
+        /// <summary>Shows a picture as a console can: as a PNG file of the app folder, named after its
+        /// element. The page's factory may hand out the same stream each time, so it is read from
+        /// its start and left open.</summary>
+        static string SavePicture(string name, StreamImageSource source)
+        {
+            var path = Path.Combine(GlobalParameter.GetAppPath(), name + ".png");
+            var stream = source.Stream(CancellationToken.None).Result;
+            if (stream.CanSeek)
+                stream.Position = 0;
+            using (var file = File.Create(path))
+                stream.CopyTo(file);
+            return path;
         }
 
         /// <summary>Runs one command line on the page on top.</summary>

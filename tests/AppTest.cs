@@ -98,7 +98,7 @@ namespace BRIVETO.Tests
             DependencyService.RegisterSingleton<ILocalize>(new GermanLocalize());
             UserDialogs.Instance = new ConsoleUserDialogs(TextWriter.Null);
             Environment.SetEnvironmentVariable("BRIVETO365_URL", UnreachableUrl);
-            foreach (var file in new[] { "Database.sqlite", "masterDataBase.zip", "settings.json" })
+            foreach (var file in new[] { "Database.sqlite", "masterDataBase.zip", "settings.json", "properties.json" })
                 File.Delete(Path.Combine(AppPath, file));
             var db = new LocalDataDb();
             db.DeleteOrders(null);

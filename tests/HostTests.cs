@@ -1,4 +1,7 @@
 using System.IO;
+using System.Linq;
+using BRIVETO.CP.Auftrag.Helpers;
+using BRIVETO.CP.Auftrag.ResourceFiles;
 using BRIVETO.Host;
 using Xunit;
 
@@ -43,6 +46,30 @@ namespace BRIVETO.Tests
             Assert.Contains("ListView lvCustomers: 1 Zeilen\n  0: 10001 | Gartenbau Weber | Lindenstraße 4 | 50667 Köln | DEU", screen);
             Assert.EndsWith("Label lblCustomerNo: 10001\nLabel lblName1: Gartenbau Weber\nLabel lblStreet: Lindenstraße 4\nLabel lblPostal_City: 50667 Köln\nLabel lblCountry: DEU\n" +
                 "Menü: 0 NEUER AUFTRAG | 1 AKTUELLER AUFTRAG | 2 OFFENE AUFTRÄGE | 3 AUFTRAGSHISTORIE | 4 EINSTELLUNGEN | 5 ABMELDEN\n", screen.Replace("\r", ""));
+        }
+
+        [Fact]
+        public void TheScanButtonAddsTheArticleOfTheScannedCode()
+        {
+            using var service = new Service();
+            var screen = RunHost("customer", "type txtUserName 10001", "type txtPassword geheim1", "tap btnLogIn", "y",
+                "tap btnBarCodeScan", "4006381333931", "tap OK", "menu 4", "select lvSettings 4", "menu 0",
+                "tap btnBarCodeScan", "4006381333948", "tap btnBarCodeScan", "123").Replace("\r", "");
+
+            Assert.Contains("> tap btnBarCodeScan\nScan:\n> 4006381333931\n==  [OrderPosDetailPopUp] ==", screen);
+            Assert.Contains("> 4006381333948\nMeldung: Rasensamen 1 kg hinzugefügt\n", screen);
+            Assert.Contains("> 123\nMeldung: Kein Artikel zum Code 123\n", screen);
+            Assert.Equal(new[] { "100100 10", "100200 4" }, ShoppingCartHelper.Order.OrderPositions.Select(p => p.ArtNo + " " + p.Menge));
+        }
+
+        [Fact]
+        public void TheScanConfirmationIsKeptAcrossStarts()
+        {
+            WriteMasterDatabase();
+            RunHost("customer", "tap lblTestLogIn", "menu 4", "select lvSettings 1");
+            var screen = RunHost("customer", "tap lblTestLogIn", "menu 4");
+
+            Assert.Contains("  1: " + AppResources.ConfirmScannedArticles + AppResources.No + "\n", screen.Replace("\r", ""));
         }
     }
 }
