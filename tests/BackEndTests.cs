@@ -167,6 +167,10 @@ namespace BRIVETO.Tests
             Assert.Equal(AppResources.MissingTwoFactorCode, Get<Label>("lblError2FACode").Text);
             LogIn("10003", "geheim1", Code(settings.TwoFactorCode));
             Assert.IsType<StartPage>(Application.Current.MainPage);
+
+            Run(() => new Setup2FAPage(new AuthLoginRequest { UPN = "10003" },
+                new AuthLoginResponse { twoFactorSettings = new TwoFactorSettings { TwoFactorCode = settings.TwoFactorCode } }));
+            Assert.Contains(AppResources._2FAQRCodeInvalid, Dialog.Toasts);
         }
 
         static void FillCart(params string[] articleNumbers)

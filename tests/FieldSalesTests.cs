@@ -1,5 +1,6 @@
 using System;
 using System.Linq;
+using System.Reflection;
 using BRIVETO.CP.Auftrag.DataBase;
 using BRIVETO.CP.Auftrag.Helpers;
 using BRIVETO.CP.Auftrag.ResourceFiles;
@@ -155,9 +156,9 @@ namespace BRIVETO.Tests
             Assert.IsType<CustomerContactPageVALVAFEN>(Top);
         }
 
-        static void OpenLabelContactPage()
+        static void OpenLabelContactPage(Action beforeStart = null)
         {
-            StartTaldevanWithTestLogin();
+            StartTaldevanWithTestLogin(beforeStart);
             ChooseCustomer("Weber");
             Do("tap toolbarFinishCustomerSelection", "pick orderTypePicker 1", "tap OK");
         }
@@ -185,13 +186,65 @@ namespace BRIVETO.Tests
         }
 
         [Fact]
+        public void InAnotherLanguageTheLabelContactKeepsItsCountryInGerman()
+        {
+            var language = typeof(CustomerContactPageVALVAFEN).GetField("currentLanguageID", BindingFlags.NonPublic | BindingFlags.Static);
+            language.SetValue(null, "en-US");
+            try
+            {
+                // Translations that do not come German first.
+                OpenLabelContactPage(() =>
+                {
+                    new MasterDataDb().GetCountryTranslations();
+                    MasterDataDb.CountryTranslations.Reverse();
+                });
+                var countries = MasterDataDb.CountryTranslations;
+                CountryTranslation Country() => (CountryTranslation)Get<Picker>("pickerCountry").SelectedItem;
+
+                Do("pick pickerCountry " + countries.FindIndex(c => c.LanguageID == "en-US" && c.CountryRegionID == "FRA"));
+                Do("pick pickerContact 1");
+                Assert.Equal(("en-US", "Germany"), (Country().LanguageID, Country().Shortname));
+
+                Do("pick pickerContact 0");
+                Assert.Equal(("en-US", "France"), (Country().LanguageID, Country().Shortname));
+                Do("tap toolbarFinishContactEditing");
+                Assert.Equal("Frankreich", ShoppingCartHelper.Order.labelContact.COUNTRY);
+            }
+            finally
+            {
+                language.SetValue(null, "de-DE");
+            }
+        }
+
+        [Fact]
+        public void AnEditedLabelOrderGetsAnEmptyLabelAddress()
+        {
+            StartTaldevanWithTestLogin();
+            StoreOrder("10001", orderType: 3, labelLocationId: "LOC-1001");
+            Do("menu 2", "select lvOrders 0", "tap btnEditOrder", "tap toolbarFinishCustomerSelection", "pick orderTypePicker 1", "tap OK");
+            Assert.IsType<CustomerContactPageVALVAFEN>(Top);
+            Assert.Equal(-1, Get<Picker>("pickerContact").SelectedIndex);
+            Assert.Null(Get<Entry>("txtLabelDescription").Text);
+
+            Do("type txtLabelDescription Weber Halle", "type txtLabelStrasse Gleis 1", "type txtLabelPlz 50667", "type txtLabelOrt Köln",
+               "tap toolbarFinishContactEditing");
+            Assert.Equal("Weber Halle", ShoppingCartHelper.Order.labelContact.DESCRIPTION);
+            Assert.Equal("Deutschland", ShoppingCartHelper.Order.labelContact.COUNTRY);
+        }
+
+        [Fact]
         public void LabelsForTheFieldSalesNeedNoAddress()
         {
             OpenLabelContactPage();
             Do("pick pickerLabelOrderDestination 1");
             Assert.False(Get<Entry>("txtLabelOrt").IsVisible);
 
-            Do("tap toolbarFinishContactEditing");
+            Do("pick pickerLabelOrderDestination 0");
+            Assert.Equal("Weber Lager", Get<Entry>("txtLabelDescription").Text);
+            Assert.Equal(0, Get<Picker>("pickerContact").SelectedIndex);
+            Assert.Equal("Deutschland", ((CountryTranslation)Get<Picker>("pickerCountry").SelectedItem).Shortname);
+
+            Do("pick pickerLabelOrderDestination 1", "tap toolbarFinishContactEditing");
             Assert.False(ShoppingCartHelper.IsLabelOrderForCustomer);
             Assert.Equal(string.Empty, ShoppingCartHelper.Order.LabelLocationId);
             Assert.IsType<ArticleSearchPageVALVAFEN>(Top);
@@ -219,6 +272,7 @@ namespace BRIVETO.Tests
             var left = Assert.Single(RowsOf("lvOrders"));
             Assert.DoesNotContain(deleted, left.Split(" | ")[0]);
             Assert.Single(new LocalDataDb().GetOrderModels(false));
+            Assert.ThrowsAny<Exception>(() => new LocalDataDb().DeleteOrder(Guid.NewGuid().ToString()));
         }
 
         [Fact]

@@ -104,6 +104,13 @@ namespace BRIVETO.Tests
             ShoppingCartHelper.Order = new OrderModel { Auftragsart = orderType };
         }
 
+        /// <summary>Gives an order type of the master database other rules.</summary>
+        static void SetRules(int orderType, int minimum, int packagingUnit)
+        {
+            using var db = new SQLite.SQLiteConnection(System.IO.Path.Combine(AppPath, "Database.sqlite"));
+            db.Execute("UPDATE OrderType SET Order_MinMenge = ?, Order_VE = ? WHERE OrderType_ID = ?", minimum, packagingUnit, orderType);
+        }
+
         [Fact]
         public void ArticleAmountsFollowTheMinimumAndPackagingUnitOfTheOrderType()
         {
@@ -111,6 +118,8 @@ namespace BRIVETO.Tests
             var article = Article(packUnit: 5, minimum: 10);
 
             Assert.Equal(15, ArticleAmountCalculationHelper.AddAmount("10", article));
+            Assert.Equal(10, ArticleAmountCalculationHelper.AddAmount("0", article));
+            Assert.Equal(10, OrderPosAmountCalculationHelper.AddAmount("0", article.ConvertArticle2OrderPos()));
             Assert.Equal(15, ArticleAmountCalculationHelper.AddAmount("12", article));
             Assert.Contains(AppResources.NoMultipleOfPackagingUnit, Dialog.Toasts);
             Assert.Equal(15, ArticleAmountCalculationHelper.SubArticleAmount("20", article));
@@ -121,6 +130,11 @@ namespace BRIVETO.Tests
             Assert.Equal(10, ArticleAmountCalculationHelper.ManuallyAmountArticleEntered("3", article));
             Assert.Equal(15, ArticleAmountCalculationHelper.ManuallyAmountArticleEntered("13", article));
             Assert.Equal(20, ArticleAmountCalculationHelper.ManuallyAmountArticleEntered("20", article));
+
+            SetRules(orderType: 1, minimum: 1, packagingUnit: 0);
+            Assert.Equal(19, ArticleAmountCalculationHelper.SubArticleAmount("20", article));
+            SetRules(orderType: 1, minimum: 0, packagingUnit: 1);
+            Assert.Equal(15, ArticleAmountCalculationHelper.SubArticleAmount("20", article));
         }
 
         [Fact]
@@ -144,6 +158,7 @@ namespace BRIVETO.Tests
             Assert.Equal(6, OrderPosAmountCalculationHelper.SubArticleAmount("7", position));
             Assert.Equal(1, OrderPosAmountCalculationHelper.SubArticleAmount("1", position));
             Assert.Equal(7, OrderPosAmountCalculationHelper.ManuallyAmountArticleEntered("7", position));
+            Assert.Equal(7, OrderPosAmountCalculationHelper.ManuallyAmountArticleEntered("7", Article(packUnit: 0, minimum: 1).ConvertArticle2OrderPos()));
             Assert.Empty(Dialog.Toasts);
         }
 

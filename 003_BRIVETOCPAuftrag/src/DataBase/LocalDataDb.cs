@@ -343,9 +343,10 @@ namespace BRIVETO.CP.Auftrag.DataBase
         {
             try
             {
-                // Throws on a malformed id; the catch below then returns null. An unknown id also
-                // ends in null, by way of the null reference on order.ID.
+                // An unknown id gives null; a malformed id or a database error is thrown on.
                 var order = this.LoadModel<OrderModel>(new Guid(orderId));
+                if (order == null)
+                    return null;
 
                 var sqlOrderPosList = new SQLiteCommand(SqlConnection)
                 {
@@ -361,9 +362,7 @@ namespace BRIVETO.CP.Auftrag.DataBase
             }
             catch (Exception ex)
             {
-                // Every failure is reported as null, so callers cannot tell a missing order from
-                // an error.
-                return null;
+                throw ex;
             }
         }
 
@@ -402,7 +401,7 @@ namespace BRIVETO.CP.Auftrag.DataBase
             {
                 this.SqlConnection.BeginTransaction();
                 // An unknown id gives null here, the loop throws, and the catch below rolls back
-                // without rethrowing, so the call fails silently.
+                // and throws on, so the caller learns that nothing was deleted.
                 OrderModel order = GetOrderModelById(orderId);
                 foreach (OrderPos orderPosDummy in order.OrderPositions)
                 {
@@ -415,6 +414,7 @@ namespace BRIVETO.CP.Auftrag.DataBase
             catch (Exception ex)
             {
                 this.SqlConnection.Rollback();
+                throw ex;
             }
         }
 
@@ -422,7 +422,7 @@ namespace BRIVETO.CP.Auftrag.DataBase
         /// Deletes all orders.
         /// </summary>
         /// <param name="finishedOrders">If set, only completed (<c>true</c>) or uncompleted (<c>false</c>) orders get deleted</param>
-        public void DeleteOrders(bool? finishedOrders = false)
+        public void DeleteOrders(bool? finishedOrders = null)
         {
             try
             {

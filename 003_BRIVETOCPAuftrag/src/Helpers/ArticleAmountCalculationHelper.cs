@@ -61,7 +61,7 @@ namespace BRIVETO.CP.Auftrag.Helpers
                     return article.z_pack_unit;
                 }
 
-                if ( (orderType.Order_MinMenge != 0) && ((article.z_pack_unit > (amountOfPisAdded + article.z_pack_unit))))
+                if ( (orderType.Order_MinMenge != 0) && (article.z_pack_unit > amountOfPisAdded))
                 {
                     DependencyService.Get<IDialog>().ShowToast(AppResources.ShortageInQuantity, 2000);
                     return article.z_pack_unit;
@@ -103,15 +103,18 @@ namespace BRIVETO.CP.Auftrag.Helpers
                     return article.pack_unit_1;
                 }
 
-                // Wenn Menge order typ muss nicht beachtet werden - Minus 1
+                // Mit VE wird um eine VE verringert, sonst um 1
+                int step = orderType.Order_VE != 0 ? article.pack_unit_1 : 1;
+
+                // Wenn Menge order typ muss nicht beachtet werden - Minus step, nie unter step
                 if (orderType.Order_MinMenge == 0)
                 {
-                    if (amountOfPisSubtracted > 1)
-                        return amountOfPisSubtracted - 1;
+                    if (amountOfPisSubtracted > step)
+                        return amountOfPisSubtracted - step;
                     else
-                        return 1;
+                        return step;
                 }
-                else if ((article.z_pack_unit) > (amountOfPisSubtracted - article.pack_unit_1))
+                else if ((article.z_pack_unit) > (amountOfPisSubtracted - step))
                 {
                     if (amountOfPisSubtracted >= article.z_pack_unit)
                     {
@@ -129,13 +132,13 @@ namespace BRIVETO.CP.Auftrag.Helpers
                 {
                     int result;
 
-                    if (IsMultipleFromVE(amountOfPisSubtracted, ve: article.pack_unit_1, out result) == false)
+                    if (orderType.Order_VE != 0 && IsMultipleFromVE(amountOfPisSubtracted, ve: article.pack_unit_1, out result) == false)
                     {
                         DependencyService.Get<IDialog>().ShowToast(AppResources.NoMultipleOfPackagingUnit, 2000);
                         return result;
                     }
 
-                    return amountOfPisSubtracted - article.pack_unit_1;
+                    return amountOfPisSubtracted - step;
                 }
             }
         }
@@ -167,7 +170,11 @@ namespace BRIVETO.CP.Auftrag.Helpers
                 {
                     int result;
 
-                    if (IsMultipleFromVE(amountOfPisSubtracted, ve: article.pack_unit_1, out result) == false && orderType.Order_VE == 1)
+                    // Sicherstellen das es nicht negativ wird
+                    if (amountOfPisSubtracted <= 0)
+                        amountOfPisSubtracted = 1;
+
+                    if (orderType.Order_VE == 1 && IsMultipleFromVE(amountOfPisSubtracted, ve: article.pack_unit_1, out result) == false)
                     {
                         DependencyService.Get<IDialog>().ShowToast(AppResources.NoMultipleOfPackagingUnit, 2000);
                         return result;

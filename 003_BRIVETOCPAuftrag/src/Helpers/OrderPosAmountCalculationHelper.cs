@@ -35,9 +35,8 @@ namespace BRIVETO.CP.Auftrag.Helpers
 
             if(oderType.Order_MinMenge != 0)
             {
-                // This only trips when result is negative, since z_pack_unit > result +
-                // z_pack_unit reduces to result < 0.
-                if(orderPos.z_pack_unit > (result + orderPos.z_pack_unit))
+                // A quantity below the minimum, 0 included, is raised to the minimum.
+                if(orderPos.z_pack_unit > result)
                 {
                     DependencyService.Get<IDialog>().ShowToast(AppResources.ShortageInQuantity, 2000);
                     return orderPos.z_pack_unit;
@@ -84,7 +83,7 @@ namespace BRIVETO.CP.Auftrag.Helpers
 
             if (oderType.Order_MinMenge != 0)
             {
-                if (orderPos.z_pack_unit > (result + orderPos.z_pack_unit))
+                if (orderPos.z_pack_unit > result)
                 {
                     DependencyService.Get<IDialog>().ShowToast(AppResources.ShortageInQuantity, 2000);
                     return orderPos.z_pack_unit;
@@ -107,8 +106,8 @@ namespace BRIVETO.CP.Auftrag.Helpers
         }
 
         /// <summary>
-        /// Lowers the quantity; without a minimum-quantity rule it steps by 1 and never goes below
-        /// 1.
+        /// Lowers the quantity by a packaging unit under the packaging rule, else by 1; without a
+        /// minimum-quantity rule it never goes below that step.
         /// </summary>
         public static int SubArticleAmount(string amountBefor, OrderPos orderPos)
         {
@@ -127,14 +126,16 @@ namespace BRIVETO.CP.Auftrag.Helpers
                 return orderPos.pack_unit_1;
             }
 
+            // As in AddAmount, the step is a packaging unit only under the packaging rule.
+            var step = oderType.Order_VE != 0 ? orderPos.pack_unit_1 : 1;
             if(oderType.Order_MinMenge == 0)
             {
-                return result > 1 ? result - 1 : 1;
+                return result > step ? result - step : step;
             }
 
             // Refuses a step that would fall below z_pack_unit: below the minimum it resets to
             // z_pack_unit, otherwise the value is kept, e.g. 12 with min 10 and unit 5 stays 12.
-            if (orderPos.z_pack_unit > (result - orderPos.pack_unit_1))
+            if (orderPos.z_pack_unit > (result - step))
             {
                 if(result < orderPos.z_pack_unit)
                 {
@@ -146,17 +147,14 @@ namespace BRIVETO.CP.Auftrag.Helpers
                 return result;
             }
 
-            // Packaging units are checked here even when Order_VE is 0, because this branch
-            // depends only on Order_MinMenge; an off-grid value rounds up, e.g. 12 with unit 5
-            // gives 15.
-            var res = IsMultipleFromVE(result, orderPos.pack_unit_1, out int newResult);
-            if (!res)
+            // Under the packaging rule an off-grid value rounds up, e.g. 12 with unit 5 gives 15.
+            if (oderType.Order_VE != 0 && !IsMultipleFromVE(result, orderPos.pack_unit_1, out int newResult))
             {
                 DependencyService.Get<IDialog>().ShowToast(AppResources.NoMultipleOfPackagingUnit, 2000);
                 return newResult;
             }
 
-            return result - orderPos.pack_unit_1;
+            return result - step;
         }
 
         /// <summary>
@@ -177,12 +175,13 @@ namespace BRIVETO.CP.Auftrag.Helpers
                 return orderPos.pack_unit_1;
             }
 
+            var step = oderType.Order_VE != 0 ? orderPos.pack_unit_1 : 1;
             if (oderType.Order_MinMenge == 0)
             {
-                return result > 1 ? result - 1 : 1;
+                return result > step ? result - step : step;
             }
 
-            if (orderPos.z_pack_unit > (result - orderPos.pack_unit_1))
+            if (orderPos.z_pack_unit > (result - step))
             {
                 if (result < orderPos.z_pack_unit)
                 {
@@ -194,14 +193,13 @@ namespace BRIVETO.CP.Auftrag.Helpers
                 return result;
             }
 
-            var res = IsMultipleFromVE(result, orderPos.pack_unit_1, out int newResult);
-            if (!res)
+            if (oderType.Order_VE != 0 && !IsMultipleFromVE(result, orderPos.pack_unit_1, out int newResult))
             {
                 DependencyService.Get<IDialog>().ShowToast(AppResources.NoMultipleOfPackagingUnit, 2000);
                 return newResult;
             }
 
-            return result - orderPos.pack_unit_1;
+            return result - step;
         }
 
         // Check amount befor leaving the edit field, in case typing manually a wrong value
@@ -228,8 +226,13 @@ namespace BRIVETO.CP.Auftrag.Helpers
                 return orderPos.z_pack_unit;
             }
 
-            var res = IsMultipleFromVE(result, orderPos.pack_unit_1, out int newResult);
-            if (!res && oderType.Order_VE == 1)
+            // Like the label helper, a quantity never goes below 1.
+            if (result <= 0)
+                result = 1;
+
+            // The packaging unit is only read under the packaging rule, so a unit of 0 is fine
+            // without it.
+            if (oderType.Order_VE == 1 && !IsMultipleFromVE(result, orderPos.pack_unit_1, out int newResult))
             {
                 DependencyService.Get<IDialog>().ShowToast(AppResources.NoMultipleOfPackagingUnit, 2000);
                 return newResult;

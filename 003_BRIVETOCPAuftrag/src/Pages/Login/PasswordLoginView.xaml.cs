@@ -161,7 +161,7 @@ namespace BRIVETO.CP.Auftrag.Pages.Login
                         DependencyService.Get<IDialog>().ShowToast(AppResources.ReloginRequired, 4000);
                     else if (AuthenticationHelper.CheckCredentials(userName, txtPassword.Text))
                     {
-                        SetLastLogin(txtUserName.Text);
+                        SetLastLogin(userName);
                         App.current.ShowHomePage();
                     }
                     else
@@ -194,7 +194,7 @@ namespace BRIVETO.CP.Auftrag.Pages.Login
                 {
                     if (AuthenticationHelper.CheckCredentials(userName, txtPassword.Text))
                     {
-                        SetLastLogin(txtUserName.Text);
+                        SetLastLogin(userName);
                         App.current.ShowHomePage();
                     }
                     else
@@ -212,17 +212,16 @@ namespace BRIVETO.CP.Auftrag.Pages.Login
 
                 response = new WebserviceHelper().AuthenticateCustomerWebService(request);
 
-                // The message choice here is the reverse of the one above: when offline data
-                // exists, this branch only shows "service unavailable".
+                // The same message choice as above when the service gives no answer.
                 if (response == null)
                 {
-                    if (isOffLineSet)
+                    if (!isOffLineSet)
                         DependencyService.Get<IDialog>().ShowToast(AppResources.ServiceUnavailable, 4000);
                     else if (login30DayIsOnLine)
                         DependencyService.Get<IDialog>().ShowToast(AppResources.ReloginRequired, 4000);
                     else if (AuthenticationHelper.CheckCredentials(userName, txtPassword.Text))
                     {
-                        SetLastLogin(txtUserName.Text);
+                        SetLastLogin(userName);
                         App.current.ShowHomePage();
                     }
                     else
@@ -241,10 +240,12 @@ namespace BRIVETO.CP.Auftrag.Pages.Login
                 {
                     SettingsHelper.SetCurrentUser(userName);
                     App.current.ShowSetPasswordPage(localDb, userName, txtPassword.Text);
+                    return;
                 }
                 else if (response.twoFactorSettings.NeedsToEnableTwoFactorCode)
                 {
                     App.current.ShowSetup2FA(request, response);
+                    return;
                 }
 
                 // twoFAenabled is only set on the non-two-factor path. On a two-factor response

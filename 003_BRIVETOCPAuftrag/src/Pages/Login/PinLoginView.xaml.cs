@@ -47,7 +47,7 @@ namespace BRIVETO.CP.Auftrag.Pages.Login
 
         protected void OnPinEnter(object sender, EventArgs e)
         {
-            if (txtPin.Text.Length != 4)
+            if (txtPin.Text?.Length != 4)
                 return;
 
             if (AuthenticationHelper.CheckPIN(Application.Current.Properties["userName"].ToString(), txtPin.Text))

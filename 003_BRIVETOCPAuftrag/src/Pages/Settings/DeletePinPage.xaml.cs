@@ -31,7 +31,7 @@ namespace BRIVETO.CP.Auftrag.Pages.Settings
             if (AuthenticationHelper.DeletePIN(Application.Current.Properties["userName"].ToString()))
                 DependencyService.Get<IDialog>().ShowToast(AppResources.PINDeleted, 2000);
             else
-                DependencyService.Get<IDialog>().ShowToast(AppResources.PINCreated, 2000);
+                DependencyService.Get<IDialog>().ShowToast(AppResources.CouldNotDeletePIN, 2000);
 
             // Leaves the page whether or not the PIN was deleted.
             Navigation.PopAsync();

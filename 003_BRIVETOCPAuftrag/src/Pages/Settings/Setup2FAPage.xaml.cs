@@ -31,6 +31,7 @@ namespace BRIVETO.CP.Auftrag.Pages.Settings
             if (string.IsNullOrEmpty(response.twoFactorSettings.TwoFactorQRCodeURL))
             {
                 DependencyService.Get<Framework.Portable.CP.DependencyService.IDialog>().ShowToast(AppResources._2FAQRCodeInvalid, 2000);
+                return;
             }
             // A missing key stops the constructor before the QR image is loaded, so a valid QR
             // code is then not shown either.
@@ -45,11 +46,9 @@ namespace BRIVETO.CP.Auftrag.Pages.Settings
             // skipped; with no comma IndexOf gives -1 and the whole string is decoded.
             var base64str = response.twoFactorSettings.TwoFactorQRCodeURL.Substring(response.twoFactorSettings.TwoFactorQRCodeURL.IndexOf(',') + 1);
             var bytearray = Convert.FromBase64String(base64str);
-            var mem = new MemoryStream(bytearray);
 
-            // The factory returns the same stream each time, so a second read would start at its
-            // end position.
-            imgQRCode.Source = ImageSource.FromStream(() => mem);
+            // Each read of the image gets a new stream from its start.
+            imgQRCode.Source = ImageSource.FromStream(() => new MemoryStream(bytearray));
         }
 
         protected async void btnCopyKey_Clicked(object sender, EventArgs e)

@@ -93,9 +93,9 @@ namespace BRIVETO.CP.Auftrag.VALVAFEN.Pages.Order
 
 		/// <summary>
 		/// Returns null for a null translation and the translation's own Shortname when it is
-		/// already "de-DE". Otherwise it returns the Shortname of the first translation in the list
-		/// with the same CountryRegionID. The order contact stores this value, while the picker
-		/// shows the current-language name.
+		/// already "de-DE". Otherwise it returns the Shortname of the "de-DE" translation with the
+		/// same CountryRegionID, or null when there is none. The order contact stores this value,
+		/// while the picker shows the current-language name.
 		/// </summary>
 		public string GetCountryShortnameInGerman(CountryTranslation ct)
 		{
@@ -110,9 +110,9 @@ namespace BRIVETO.CP.Auftrag.VALVAFEN.Pages.Order
 			}
 
 			return MasterDataDb.CountryTranslations
-							  .Where(CT => CT.CountryRegionID == ct.CountryRegionID)
+							  .Where(CT => CT.CountryRegionID == ct.CountryRegionID && CT.LanguageID == "de-DE")
 							  .FirstOrDefault()
-							  .Shortname;
+							  ?.Shortname;
 		}
 
 
@@ -201,8 +201,9 @@ namespace BRIVETO.CP.Auftrag.VALVAFEN.Pages.Order
 				}
 			}
 
+			// A hidden contact has no row in the picker, so none is selected for it.
 			int selectedIndex = this.contacts.IndexOf(this.contactForBinding);
-			this.pickerContact.SelectedIndex = selectedIndex < 0 ? 0 : selectedIndex;
+			this.pickerContact.SelectedIndex = selectedIndex < 0 ? 0 : (selectedIndex < this.pickerContact.Items.Count ? selectedIndex : -1);
 
 			this.BindingContext = this.contactForBinding;
 			this.ResetTextColor();
@@ -312,10 +313,13 @@ namespace BRIVETO.CP.Auftrag.VALVAFEN.Pages.Order
 				this.txtLabelOrt.Text = string.Empty;
 				this.pickerCountry.SelectedIndex = -1;
 
-				// This rebinds the selected contact and its country after the fields were just
-				// cleared.
+				// This rebinds the contact bound before and, where the picker shows it, selects it
+				// again with its country, after the fields were just cleared.
 				if (this.pickerLabelOrderDestination.SelectedIndex == 0)
 				{
+					this.BindingContext = this.contactForBinding;
+					int contactIndex = this.contacts.IndexOf(this.contactForBinding);
+					this.pickerContact.SelectedIndex = contactIndex < this.pickerContact.Items.Count ? contactIndex : -1;
 					this.PickerContact_SelectedIndexChanged(sender, e);
 				}
 			}
@@ -336,10 +340,12 @@ namespace BRIVETO.CP.Auftrag.VALVAFEN.Pages.Order
 
 			if (!string.IsNullOrEmpty(this.contactForBinding.COUNTRY))
 			{
-				// The stored COUNTRY is matched by Shortname in the current UI language only. If
-				// nothing matches, the previous picker selection stays.
+				// The stored COUNTRY, in German or in any other language, is selected by its region
+				// in the current UI language. If nothing matches, the previous picker selection
+				// stays.
+				var regionID = MasterDataDb.CountryTranslations.FirstOrDefault(CT => CT.Shortname == this.contactForBinding.COUNTRY)?.CountryRegionID;
 				var cou = MasterDataDb.CountryTranslations
-									  .Where(CT => CT.Shortname == this.contactForBinding.COUNTRY
+									  .Where(CT => CT.CountryRegionID == regionID
 									  		 && CT.LanguageID == currentLanguageID)
 									  .FirstOrDefault();
 			    if (cou != null)

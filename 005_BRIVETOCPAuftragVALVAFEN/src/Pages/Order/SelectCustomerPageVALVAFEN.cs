@@ -54,8 +54,8 @@ namespace BRIVETO.CP.Auftrag.VALVAFEN.Pages.Order
             ((ListView)sender).SelectedItem = null;
 
             OnCustomerSelected(new CustomerSelectedEventArgs(customer));
-            // Set after the handler runs, so the null event caused by the reset above does not pop
-            // the page yet.
+            // Xamarin.Forms applies the reset above only after this handler returns, so the null
+            // event it raises finds the flag set and pops the page.
             this.pop = true;
         }
 

@@ -682,10 +682,11 @@ namespace Com.Evsanix.Barcodepicker.Internal {
 				// enough because both JNI create calls finish before the method returns.
 				JValue* __args = stackalloc JValue [1];
 				__args [0] = new JValue (p0);
-				// The local ref from StartCreateInstance is handed over with TransferLocalRef.
-				// FinishCreateInstance then calls the Java constructor with the same Context
-				// argument.
-				SetHandle (global::Android.Runtime.JNIEnv.StartCreateInstance ("com/evsanix/barcodepicker/internal/ScanOverlayInternal", "(Landroid/content/Context;)V", __args),
+				// The class is abstract, so this is always a managed subclass: its own Java peer is
+				// created, so that the overrides reach managed code. The local ref from
+				// StartCreateInstance is handed over with TransferLocalRef. FinishCreateInstance
+				// then calls the Java constructor with the same Context argument.
+				SetHandle (global::Android.Runtime.JNIEnv.StartCreateInstance (((object) this).GetType (), "(Landroid/content/Context;)V", __args),
 					JniHandleOwnership.TransferLocalRef);
 				global::Android.Runtime.JNIEnv.FinishCreateInstance (Handle, "(Landroid/content/Context;)V", __args);
 			} finally {

@@ -145,7 +145,12 @@ namespace Com.Evsanix.Barcodepicker.Internal.Gui.View
 				if (id_setVisibilityIfTorchAvailable_I == IntPtr.Zero)
 					id_setVisibilityIfTorchAvailable_I = JNIEnv.GetMethodID (class_ref, "setVisibilityIfTorchAvailable", "(I)V");
 				try {
-					JNIEnv.CallVoidMethod  (Handle, id_setVisibilityIfTorchAvailable_I, new JValue (value));
+					// As in the getter, a managed subclass gets the nonvirtual call, so its override
+					// does not call itself through Java.
+					if (GetType () == ThresholdType)
+						JNIEnv.CallVoidMethod  (Handle, id_setVisibilityIfTorchAvailable_I, new JValue (value));
+					else
+						JNIEnv.CallNonvirtualVoidMethod  (Handle, ThresholdClass, JNIEnv.GetMethodID (ThresholdClass, "setVisibilityIfTorchAvailable", "(I)V"), new JValue (value));
 				} finally {
 				}
 			}

@@ -121,7 +121,12 @@ namespace Com.Evsanix.Barcodepicker.Internal.Gui.View
 				if (id_setVisibleIfTorchAvailable_Z == IntPtr.Zero)
 					id_setVisibleIfTorchAvailable_Z = JNIEnv.GetMethodID (class_ref, "setVisibleIfTorchAvailable", "(Z)V");
 				try {
-					JNIEnv.CallVoidMethod  (Handle, id_setVisibleIfTorchAvailable_Z, new JValue (value));
+					// As in the getter, a managed subclass gets the nonvirtual call, so its override
+					// does not call itself through Java.
+					if (GetType () == ThresholdType)
+						JNIEnv.CallVoidMethod  (Handle, id_setVisibleIfTorchAvailable_Z, new JValue (value));
+					else
+						JNIEnv.CallNonvirtualVoidMethod  (Handle, ThresholdClass, JNIEnv.GetMethodID (ThresholdClass, "setVisibleIfTorchAvailable", "(Z)V"), new JValue (value));
 				} finally {
 				}
 			}
