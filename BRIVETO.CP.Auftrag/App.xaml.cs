@@ -148,7 +148,7 @@ namespace BRIVETO.CP.Auftrag
                 // the user from startup.
                 string userNumber = Properties["userName"].ToString();
 
-                bpartners customerFromDb = AuthenticationHelper.CheckForCutomerData(userNumber);
+                bpartners customerFromDb = AuthenticationHelper.CheckForCustomerData(userNumber);
                 if (customerFromDb == null)
                 {
                     // The web service is queried only when no local record exists; a null result

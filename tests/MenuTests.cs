@@ -149,9 +149,9 @@ namespace BRIVETO.Tests
             Do("menu 3");
             Assert.IsType<OpenOrdersPage>(Top);
             Assert.Equal(AppResources.OpenOrders, Top.Title);
-            Assert.EndsWith("| 1", Assert.Single(RowsOf("articlesListView")));
+            Assert.EndsWith("| 1", Assert.Single(RowsOf("ordersListView")));
 
-            Do("select articlesListView 0");
+            Do("select ordersListView 0");
             Assert.Contains(AppResources.SaveCurrentOrder, Dialog.Questions);
             Assert.Contains(AppResources.OrderAddedToShoppingCart, Dialog.Toasts);
             Assert.Equal(openOrder, ShoppingCartHelper.Order.ID);

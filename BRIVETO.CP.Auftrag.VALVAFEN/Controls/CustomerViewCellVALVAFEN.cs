@@ -28,30 +28,26 @@ namespace BRIVETO.CP.Auftrag.VALVAFEN.Controls
             lblCustomerNumber.FontAttributes = FontAttributes.Bold;
 
             Label lblName = new Label();
-            // The path has a trailing space, "Name_1 ", so a change to property matching would
-            // hide the name.
-            lblName.SetBinding(Label.TextProperty, new Binding("Name_1 "));
+            lblName.SetBinding(Label.TextProperty, new Binding("Name_1"));
             lblName.FontSize = 18;
 
             Label lblStreet = new Label();
             lblStreet.SetBinding(Label.TextProperty, new Binding("Street"));
             lblStreet.FontSize = 18;
 
-            // The variable names do not match their bindings: this one shows PostalCity, and the
-            // next one shows AddressCountryRegionId.
-            Label lblCountryRegionId = new Label();
-            lblCountryRegionId.SetBinding(Label.TextProperty, new Binding("PostalCity"));
-            lblCountryRegionId.FontSize = 18;
+            Label lblPostalCity = new Label();
+            lblPostalCity.SetBinding(Label.TextProperty, new Binding("PostalCity"));
+            lblPostalCity.FontSize = 18;
 
-            Label lblCompanyChainID = new Label();
-            lblCompanyChainID.SetBinding(Label.TextProperty, new Binding("AddressCountryRegionId"));
-            lblCompanyChainID.FontSize = 18;
+            Label lblCountryRegionId = new Label();
+            lblCountryRegionId.SetBinding(Label.TextProperty, new Binding("AddressCountryRegionId"));
+            lblCountryRegionId.FontSize = 18;
 
             sl.Children.Add(lblCustomerNumber);
             sl.Children.Add(lblName);
             sl.Children.Add(lblStreet);
+            sl.Children.Add(lblPostalCity);
             sl.Children.Add(lblCountryRegionId);
-            sl.Children.Add(lblCompanyChainID);
 
             View = sl;
         }

@@ -15,17 +15,17 @@ namespace BRIVETO.CP.Auftrag.VALVAFEN.Controls
             // added row 3 before these children are placed.
             base.Initialize();
 
-            Label lblEmarkedForSend = new Label
+            Label lblMarkedForSend = new Label
             {
                 Text = AppResources.OrderMarkedForSend,
                 FontSize = 18
             };
-            Switch switchEmarkedForSend = new Switch();
-            switchEmarkedForSend.SetBinding(Switch.IsToggledProperty, new Binding("OrderMarkedForSend"));
-            switchEmarkedForSend.HorizontalOptions = LayoutOptions.Start;
-            switchEmarkedForSend.InputTransparent = false;
-            Layout.Children.Add(lblEmarkedForSend, 0, 3);
-            Layout.Children.Add(switchEmarkedForSend, 1, 3);               
+            Switch switchMarkedForSend = new Switch();
+            switchMarkedForSend.SetBinding(Switch.IsToggledProperty, new Binding("OrderMarkedForSend"));
+            switchMarkedForSend.HorizontalOptions = LayoutOptions.Start;
+            switchMarkedForSend.InputTransparent = false;
+            Layout.Children.Add(lblMarkedForSend, 0, 3);
+            Layout.Children.Add(switchMarkedForSend, 1, 3);               
         }
 
         protected override void InitializeGrid()

@@ -66,10 +66,10 @@ namespace BRIVETO.CP.Auftrag.Controls
             ArticleNumberLabel.FontSize = 18;
             ArticleNumberLabel.FontAttributes = FontAttributes.Bold;
 
-            var lblSubstitioute = new Label();
-            lblSubstitioute.SetBinding(Label.TextProperty, "Article.subst_article");
-            lblSubstitioute.FontSize = 18;
-            lblSubstitioute.TextColor = Color.Red;
+            var lblSubstitute = new Label();
+            lblSubstitute.SetBinding(Label.TextProperty, "Article.subst_article");
+            lblSubstitute.FontSize = 18;
+            lblSubstitute.TextColor = Color.Red;
 
             var lblB1 = new Label();
             lblB1.SetBinding(Label.TextProperty, "Article.desc_1");
@@ -77,22 +77,22 @@ namespace BRIVETO.CP.Auftrag.Controls
             var lblB2 = new Label();
             lblB2.SetBinding(Label.TextProperty, "Article.desc_2");
             lblB2.FontSize = 18;
-            var lblB3 = new Label();
-            lblB3.SetBinding(Label.TextProperty, "Article.ean_no_1");
-            lblB3.FontSize = 18;
+            var lblEan = new Label();
+            lblEan.SetBinding(Label.TextProperty, "Article.ean_no_1");
+            lblEan.FontSize = 18;
 
             GridLayout.Children.Add(ColorImage, 0, 0);
             GridLayout.Children.Add(ArticleNumberLabel, 1, 0);
 
-            GridLayout.Children.Add(lblSubstitioute, 1, 1);
+            GridLayout.Children.Add(lblSubstitute, 1, 1);
             GridLayout.Children.Add(lblB1, 1, 2);
             GridLayout.Children.Add(lblB2, 1, 3);
-            GridLayout.Children.Add(lblB3, 1, 4);
+            GridLayout.Children.Add(lblEan, 1, 4);
 
-            Grid.SetColumnSpan(lblSubstitioute, 4);
+            Grid.SetColumnSpan(lblSubstitute, 4);
             Grid.SetColumnSpan(lblB1, 4);
             Grid.SetColumnSpan(lblB2, 4);
-            Grid.SetColumnSpan(lblB3, 4);
+            Grid.SetColumnSpan(lblEan, 4);
 
             // Uses GridRows as it stands after InitializeGrid, so a subclass that adds rows there
             // makes the strip span them too.

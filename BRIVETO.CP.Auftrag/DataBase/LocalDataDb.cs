@@ -273,20 +273,20 @@ namespace BRIVETO.CP.Auftrag.DataBase
                     CommandText = sqlCmd
                 };
                 List<OrderModel> theOrderList = sqlOrderList.ExecuteQuery<OrderModel>();
-                foreach (OrderModel tmpHeadDummy in theOrderList)
+                foreach (OrderModel order in theOrderList)
                 {
                     // Runs one query per order to fill its lines, so the cost grows with the
                     // number of orders.
                     var sqlOrderPosList = new SQLiteCommand(SqlConnection)
                     {
-                        CommandText = "SELECT * FROM OrderPos WHERE OrderID = '" + tmpHeadDummy.ID.ToString() + "'"
+                        CommandText = "SELECT * FROM OrderPos WHERE OrderID = '" + order.ID.ToString() + "'"
                     };
                                   
                     List<OrderPos> theOrderPosList = sqlOrderPosList.ExecuteQuery<OrderPos>();
 
                     // Orders with no lines keep whatever OrderPositions their constructor set up.
                     if (theOrderPosList != null)
-                        tmpHeadDummy.OrderPositions = new System.Collections.ObjectModel.ObservableCollection<OrderPos>(theOrderPosList);
+                        order.OrderPositions = new System.Collections.ObjectModel.ObservableCollection<OrderPos>(theOrderPosList);
                 }
 
                 return theOrderList;
@@ -381,9 +381,9 @@ namespace BRIVETO.CP.Auftrag.DataBase
 
                 // Lines are only inserted or updated. Lines removed from the collection stay in
                 // the database.
-                foreach (OrderPos orderPosDummy in order.OrderPositions)
+                foreach (OrderPos orderPos in order.OrderPositions)
                 {
-                    this.SaveModel(orderPosDummy.ID, orderPosDummy);
+                    this.SaveModel(orderPos.ID, orderPos);
                 }
 
                 this.SqlConnection.Commit();
@@ -403,9 +403,9 @@ namespace BRIVETO.CP.Auftrag.DataBase
                 // An unknown id gives null here, the loop throws, and the catch below rolls back
                 // and throws on, so the caller learns that nothing was deleted.
                 OrderModel order = GetOrderModelById(orderId);
-                foreach (OrderPos orderPosDummy in order.OrderPositions)
+                foreach (OrderPos orderPos in order.OrderPositions)
                 {
-                    this.SqlConnection.Delete<OrderPos>(orderPosDummy.ID);
+                    this.SqlConnection.Delete<OrderPos>(orderPos.ID);
                 }
                 this.SqlConnection.Delete<OrderModel>(order.ID);
                 this.SqlConnection.Commit();

@@ -8,14 +8,14 @@ namespace BRIVETO.CP.Auftrag.Helpers
 {
     public static class ArticleAmountCalculationHelper
     {
-        public static int AddValue(string amountBefor, Article article)
+        public static int AddValue(string amountBefore, Article article)
         {
             MasterDataDb masterDataDb = new MasterDataDb();
             OrderType orderType = masterDataDb.GetOrderTypeByID(ShoppingCartHelper.Order.Auftragsart);
 
             int amountOfPisAdded = 0;
 
-            if (!int.TryParse(amountBefor, out amountOfPisAdded))
+            if (!int.TryParse(amountBefore, out amountOfPisAdded))
             {
                 DependencyService.Get<IDialog>().ShowToast(AppResources.NaN, 2000);
 
@@ -44,18 +44,18 @@ namespace BRIVETO.CP.Auftrag.Helpers
             }
         }
 
-        public static int AddAmount(string amountBefor, Article article)
+        public static int AddAmount(string amountBefore, Article article)
         {
             MasterDataDb masterDataDb = new MasterDataDb();
             OrderType orderType = masterDataDb.GetOrderTypeByID(ShoppingCartHelper.Order.Auftragsart);
 
             if (ShoppingCartHelper.Order.Auftragsart == 3)
             {
-                return EtikettenAmountCalculationHelper.AddArticleAmount(amountBefor);
+                return EtikettenAmountCalculationHelper.AddArticleAmount(amountBefore);
             }
             else
             {
-                if (!int.TryParse(amountBefor, out int amountOfPisAdded))
+                if (!int.TryParse(amountBefore, out int amountOfPisAdded))
                 {
                     DependencyService.Get<IDialog>().ShowToast(AppResources.NaN, 2000);
                     return article.z_pack_unit;
@@ -85,11 +85,11 @@ namespace BRIVETO.CP.Auftrag.Helpers
             }
         }
 
-        public static int SubArticleAmount(string amountBefor, Article article)
+        public static int SubArticleAmount(string amountBefore, Article article)
         {
             if (ShoppingCartHelper.Order.Auftragsart == 3)
             {
-                return EtikettenAmountCalculationHelper.SubArticleAmount(amountBefor);
+                return EtikettenAmountCalculationHelper.SubArticleAmount(amountBefore);
             }
             else
             {
@@ -97,7 +97,7 @@ namespace BRIVETO.CP.Auftrag.Helpers
                 OrderType orderType = masterDataDb.GetOrderTypeByID(ShoppingCartHelper.Order.Auftragsart);
 
                 // Stelle sicher das die eingabe richtig ist und es sich um eine Zahl handelt
-                if (!int.TryParse(amountBefor, out int amountOfPisSubtracted))
+                if (!int.TryParse(amountBefore, out int amountOfPisSubtracted))
                 {
                     DependencyService.Get<IDialog>().ShowToast(AppResources.NaN, 2000);
                     return article.pack_unit_1;
@@ -143,11 +143,11 @@ namespace BRIVETO.CP.Auftrag.Helpers
             }
         }
 
-        public static int ManuallyAmountArticleEntered(string amountBefor, Article article)
+        public static int ManuallyAmountArticleEntered(string amountBefore, Article article)
         {
             if (ShoppingCartHelper.Order.Auftragsart == 3)
             {
-                return EtikettenAmountCalculationHelper.ManuallyAmountArticleEntered(amountBefor);
+                return EtikettenAmountCalculationHelper.ManuallyAmountArticleEntered(amountBefore);
             }
             else
             {
@@ -155,13 +155,13 @@ namespace BRIVETO.CP.Auftrag.Helpers
                 OrderType orderType = masterDataDb.GetOrderTypeByID(ShoppingCartHelper.Order.Auftragsart);
 
                 // Stelle sicher das die eingabe richtig ist und es sich um eine Zahl handelt
-                if (!int.TryParse(amountBefor, out int amountOfPisSubtracted))
+                if (!int.TryParse(amountBefore, out int amountOfPisEntered))
                 {
                     DependencyService.Get<IDialog>().ShowToast(AppResources.NaN, 2000);
                     return article.pack_unit_1;
                 }
 
-                if ((article.z_pack_unit) > (amountOfPisSubtracted) && orderType.Order_MinMenge == 1)
+                if ((article.z_pack_unit) > (amountOfPisEntered) && orderType.Order_MinMenge == 1)
                 {
                     DependencyService.Get<IDialog>().ShowToast(AppResources.ShortageInQuantity, 2000);
                     return article.z_pack_unit;
@@ -171,16 +171,16 @@ namespace BRIVETO.CP.Auftrag.Helpers
                     int result;
 
                     // Sicherstellen das es nicht negativ wird
-                    if (amountOfPisSubtracted <= 0)
-                        amountOfPisSubtracted = 1;
+                    if (amountOfPisEntered <= 0)
+                        amountOfPisEntered = 1;
 
-                    if (orderType.Order_VE == 1 && IsMultipleFromVE(amountOfPisSubtracted, ve: article.pack_unit_1, out result) == false)
+                    if (orderType.Order_VE == 1 && IsMultipleFromVE(amountOfPisEntered, ve: article.pack_unit_1, out result) == false)
                     {
                         DependencyService.Get<IDialog>().ShowToast(AppResources.NoMultipleOfPackagingUnit, 2000);
                         return result;
                     }
 
-                    return amountOfPisSubtracted;
+                    return amountOfPisEntered;
                 }
             }
         }

@@ -171,7 +171,7 @@ namespace BRIVETO.CP.Auftrag.Helpers
 
         #region --- Checking Methods ---
 
-        public static bpartners CheckForCutomerData(string customerNo)
+        public static bpartners CheckForCustomerData(string customerNo)
         {
             try
             {

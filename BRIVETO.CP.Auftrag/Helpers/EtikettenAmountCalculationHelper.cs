@@ -6,11 +6,11 @@ namespace BRIVETO.CP.Auftrag.Helpers
 {
     public class EtikettenAmountCalculationHelper
     {
-        public static int AddArticleAmount(string amountBefor)
+        public static int AddArticleAmount(string amountBefore)
         {
             int amountOfPisAdded;
 
-            if (!int.TryParse(amountBefor, out amountOfPisAdded))
+            if (!int.TryParse(amountBefore, out amountOfPisAdded))
             {
                 DependencyService.Get<IDialog>().ShowToast(AppResources.NaN, 2000);
                 return 1;
@@ -19,10 +19,10 @@ namespace BRIVETO.CP.Auftrag.Helpers
             return amountOfPisAdded += 1;
         }
 
-        public static int SubArticleAmount(string amountBefor)
+        public static int SubArticleAmount(string amountBefore)
         {
             // Stelle sicher das die eingabe richtig ist und es sich um eine Zahl handelt
-            if (!int.TryParse(amountBefor, out int amountOfPisSubtracted))
+            if (!int.TryParse(amountBefore, out int amountOfPisSubtracted))
             {
                 DependencyService.Get<IDialog>().ShowToast(AppResources.NaN, 2000);
                 return 1;
@@ -38,20 +38,20 @@ namespace BRIVETO.CP.Auftrag.Helpers
                 return amountOfPisSubtracted;
         }
 
-        public static int ManuallyAmountArticleEntered(string amountBefor)
+        public static int ManuallyAmountArticleEntered(string amountBefore)
         {
             // Stelle sicher das die eingabe richtig ist und es sich um eine Zahl handelt
-            if (!int.TryParse(amountBefor, out int amountOfPisSubtracted))
+            if (!int.TryParse(amountBefore, out int amountOfPisEntered))
             {
                 DependencyService.Get<IDialog>().ShowToast(AppResources.NaN, 2000);
                 return 1;
             }
 
             // Sicherstellen das es nicht negativ wird 
-            if (amountOfPisSubtracted <= 0)
+            if (amountOfPisEntered <= 0)
                 return 1;
             else
-                return amountOfPisSubtracted;
+                return amountOfPisEntered;
         }
     }
 }

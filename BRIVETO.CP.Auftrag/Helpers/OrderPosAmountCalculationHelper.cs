@@ -18,22 +18,22 @@ namespace BRIVETO.CP.Auftrag.Helpers
         /// Returns the new quantity rather than storing it; on text that is not an integer it shows
         /// a toast and falls back to z_pack_unit.
         /// </summary>
-        public static int AddAmount(string amountBefor, OrderPos orderPos)
+        public static int AddAmount(string amountBefore, OrderPos orderPos)
         {
-            var oderType = new Framework.Portable.CP.DataBase.MasterDataDb().GetOrderTypeByID(ShoppingCartHelper.Order.Auftragsart);
+            var orderType = new Framework.Portable.CP.DataBase.MasterDataDb().GetOrderTypeByID(ShoppingCartHelper.Order.Auftragsart);
             if(ShoppingCartHelper.Order.Auftragsart == 3)
             {
-                return EtikettenAmountCalculationHelper.AddArticleAmount(amountBefor);
+                return EtikettenAmountCalculationHelper.AddArticleAmount(amountBefore);
             }
 
-            var success = Int32.TryParse(amountBefor, out int result);
+            var success = Int32.TryParse(amountBefore, out int result);
             if(!success)
             {
                 DependencyService.Get<IDialog>().ShowToast(AppResources.NaN, 2000);
                 return orderPos.z_pack_unit;
             }
 
-            if(oderType.Order_MinMenge != 0)
+            if(orderType.Order_MinMenge != 0)
             {
                 // A quantity below the minimum, 0 included, is raised to the minimum.
                 if(orderPos.z_pack_unit > result)
@@ -43,7 +43,7 @@ namespace BRIVETO.CP.Auftrag.Helpers
                 }
             }
 
-            if(oderType.Order_VE != 0)
+            if(orderType.Order_VE != 0)
             {
                 // A quantity off the packaging grid is first rounded up, not incremented, e.g. 7
                 // with pack_unit_1 = 5 returns 10.
@@ -66,40 +66,40 @@ namespace BRIVETO.CP.Auftrag.Helpers
         /// Same rules as the OrderPos overload, applied to an Article that may not be in the cart
         /// yet.
         /// </summary>
-        public static int AddAmount(string amountBefor, Article orderPos)
+        public static int AddAmount(string amountBefore, Article article)
         {
-            var oderType = new Framework.Portable.CP.DataBase.MasterDataDb().GetOrderTypeByID(ShoppingCartHelper.Order.Auftragsart);
+            var orderType = new Framework.Portable.CP.DataBase.MasterDataDb().GetOrderTypeByID(ShoppingCartHelper.Order.Auftragsart);
             if (ShoppingCartHelper.Order.Auftragsart == 3)
             {
-                return EtikettenAmountCalculationHelper.AddArticleAmount(amountBefor);
+                return EtikettenAmountCalculationHelper.AddArticleAmount(amountBefore);
             }
 
-            var success = Int32.TryParse(amountBefor, out int result);
+            var success = Int32.TryParse(amountBefore, out int result);
             if (!success)
             {
                 DependencyService.Get<IDialog>().ShowToast(AppResources.NaN, 2000);
-                return orderPos.z_pack_unit;
+                return article.z_pack_unit;
             }
 
-            if (oderType.Order_MinMenge != 0)
+            if (orderType.Order_MinMenge != 0)
             {
-                if (orderPos.z_pack_unit > result)
+                if (article.z_pack_unit > result)
                 {
                     DependencyService.Get<IDialog>().ShowToast(AppResources.ShortageInQuantity, 2000);
-                    return orderPos.z_pack_unit;
+                    return article.z_pack_unit;
                 }
             }
 
-            if (oderType.Order_VE != 0)
+            if (orderType.Order_VE != 0)
             {
-                var res = IsMultipleFromVE(result, orderPos.pack_unit_1, out int newResult);
+                var res = IsMultipleFromVE(result, article.pack_unit_1, out int newResult);
                 if (!res)
                 {
                     DependencyService.Get<IDialog>().ShowToast(AppResources.NoMultipleOfPackagingUnit, 2000);
                     return newResult;
                 }
 
-                return result + orderPos.pack_unit_1;
+                return result + article.pack_unit_1;
             }
 
             return result + 1;
@@ -109,17 +109,17 @@ namespace BRIVETO.CP.Auftrag.Helpers
         /// Lowers the quantity by a packaging unit under the packaging rule, else by 1; without a
         /// minimum-quantity rule it never goes below that step.
         /// </summary>
-        public static int SubArticleAmount(string amountBefor, OrderPos orderPos)
+        public static int SubArticleAmount(string amountBefore, OrderPos orderPos)
         {
             if(ShoppingCartHelper.Order.Auftragsart == 3)
             {
-                return EtikettenAmountCalculationHelper.SubArticleAmount(amountBefor);
+                return EtikettenAmountCalculationHelper.SubArticleAmount(amountBefore);
             }
 
             // Order type 3 returns before this lookup, so the label path never reads the order
             // type.
-            var oderType = new Framework.Portable.CP.DataBase.MasterDataDb().GetOrderTypeByID(ShoppingCartHelper.Order.Auftragsart);
-            var success = Int32.TryParse(amountBefor, out int result);
+            var orderType = new Framework.Portable.CP.DataBase.MasterDataDb().GetOrderTypeByID(ShoppingCartHelper.Order.Auftragsart);
+            var success = Int32.TryParse(amountBefore, out int result);
             if (!success)
             {
                 DependencyService.Get<IDialog>().ShowToast(AppResources.NaN, 2000);
@@ -127,8 +127,8 @@ namespace BRIVETO.CP.Auftrag.Helpers
             }
 
             // As in AddAmount, the step is a packaging unit only under the packaging rule.
-            var step = oderType.Order_VE != 0 ? orderPos.pack_unit_1 : 1;
-            if(oderType.Order_MinMenge == 0)
+            var step = orderType.Order_VE != 0 ? orderPos.pack_unit_1 : 1;
+            if(orderType.Order_MinMenge == 0)
             {
                 return result > step ? result - step : step;
             }
@@ -148,7 +148,7 @@ namespace BRIVETO.CP.Auftrag.Helpers
             }
 
             // Under the packaging rule an off-grid value rounds up, e.g. 12 with unit 5 gives 15.
-            if (oderType.Order_VE != 0 && !IsMultipleFromVE(result, orderPos.pack_unit_1, out int newResult))
+            if (orderType.Order_VE != 0 && !IsMultipleFromVE(result, orderPos.pack_unit_1, out int newResult))
             {
                 DependencyService.Get<IDialog>().ShowToast(AppResources.NoMultipleOfPackagingUnit, 2000);
                 return newResult;
@@ -160,40 +160,40 @@ namespace BRIVETO.CP.Auftrag.Helpers
         /// <summary>
         /// Same rules as the OrderPos overload, applied to an Article.
         /// </summary>
-        public static int SubArticleAmount(string amountBefor, Article orderPos)
+        public static int SubArticleAmount(string amountBefore, Article article)
         {
             if (ShoppingCartHelper.Order.Auftragsart == 3)
             {
-                return EtikettenAmountCalculationHelper.SubArticleAmount(amountBefor);
+                return EtikettenAmountCalculationHelper.SubArticleAmount(amountBefore);
             }
 
-            var oderType = new Framework.Portable.CP.DataBase.MasterDataDb().GetOrderTypeByID(ShoppingCartHelper.Order.Auftragsart);
-            var success = Int32.TryParse(amountBefor, out int result);
+            var orderType = new Framework.Portable.CP.DataBase.MasterDataDb().GetOrderTypeByID(ShoppingCartHelper.Order.Auftragsart);
+            var success = Int32.TryParse(amountBefore, out int result);
             if (!success)
             {
                 DependencyService.Get<IDialog>().ShowToast(AppResources.NaN, 2000);
-                return orderPos.pack_unit_1;
+                return article.pack_unit_1;
             }
 
-            var step = oderType.Order_VE != 0 ? orderPos.pack_unit_1 : 1;
-            if (oderType.Order_MinMenge == 0)
+            var step = orderType.Order_VE != 0 ? article.pack_unit_1 : 1;
+            if (orderType.Order_MinMenge == 0)
             {
                 return result > step ? result - step : step;
             }
 
-            if (orderPos.z_pack_unit > (result - step))
+            if (article.z_pack_unit > (result - step))
             {
-                if (result < orderPos.z_pack_unit)
+                if (result < article.z_pack_unit)
                 {
                     DependencyService.Get<IDialog>().ShowToast(AppResources.ShortageInQuantity, 2000);
-                    return orderPos.z_pack_unit;
+                    return article.z_pack_unit;
                 }
 
                 DependencyService.Get<IDialog>().ShowToast(AppResources.CouldntChangeAmount, 2000);
                 return result;
             }
 
-            if (oderType.Order_VE != 0 && !IsMultipleFromVE(result, orderPos.pack_unit_1, out int newResult))
+            if (orderType.Order_VE != 0 && !IsMultipleFromVE(result, article.pack_unit_1, out int newResult))
             {
                 DependencyService.Get<IDialog>().ShowToast(AppResources.NoMultipleOfPackagingUnit, 2000);
                 return newResult;
@@ -203,15 +203,15 @@ namespace BRIVETO.CP.Auftrag.Helpers
         }
 
         // Check amount befor leaving the edit field, in case typing manually a wrong value
-        public static int ManuallyAmountArticleEntered(string amountBefor, OrderPos orderPos)
+        public static int ManuallyAmountArticleEntered(string amountBefore, OrderPos orderPos)
         {
             if (ShoppingCartHelper.Order.Auftragsart == 3)
             {
-                return EtikettenAmountCalculationHelper.ManuallyAmountArticleEntered(amountBefor);
+                return EtikettenAmountCalculationHelper.ManuallyAmountArticleEntered(amountBefore);
             }
 
-            var oderType = new Framework.Portable.CP.DataBase.MasterDataDb().GetOrderTypeByID(ShoppingCartHelper.Order.Auftragsart);
-            var success = Int32.TryParse(amountBefor, out int result);
+            var orderType = new Framework.Portable.CP.DataBase.MasterDataDb().GetOrderTypeByID(ShoppingCartHelper.Order.Auftragsart);
+            var success = Int32.TryParse(amountBefore, out int result);
             if (!success)
             {
                 DependencyService.Get<IDialog>().ShowToast(AppResources.NaN, 2000);
@@ -220,7 +220,7 @@ namespace BRIVETO.CP.Auftrag.Helpers
 
             // Unlike the button handlers, these rules apply only when the flags equal exactly 1,
             // not when they are merely non-zero.
-            if (orderPos.z_pack_unit > result && oderType.Order_MinMenge == 1)
+            if (orderPos.z_pack_unit > result && orderType.Order_MinMenge == 1)
             {
                 DependencyService.Get<IDialog>().ShowToast(AppResources.ShortageInQuantity, 2000);
                 return orderPos.z_pack_unit;
@@ -232,7 +232,7 @@ namespace BRIVETO.CP.Auftrag.Helpers
 
             // The packaging unit is only read under the packaging rule, so a unit of 0 is fine
             // without it.
-            if (oderType.Order_VE == 1 && !IsMultipleFromVE(result, orderPos.pack_unit_1, out int newResult))
+            if (orderType.Order_VE == 1 && !IsMultipleFromVE(result, orderPos.pack_unit_1, out int newResult))
             {
                 DependencyService.Get<IDialog>().ShowToast(AppResources.NoMultipleOfPackagingUnit, 2000);
                 return newResult;

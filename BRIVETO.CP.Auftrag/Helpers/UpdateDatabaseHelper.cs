@@ -33,15 +33,15 @@ namespace BRIVETO.CP.Auftrag.Helpers
             if (!voluntaryUpdate && !dbHasToBeUpdated)
                 return true;
 
-            var ex = false;
+            var updateConfirmed = false;
             if (voluntaryUpdate)
-                ex = await DialogVoluntaryUpdate();
+                updateConfirmed = await DialogVoluntaryUpdate();
             else
-                ex = await DialogOutOfDate(DisplayToastIfUserRejects && dbHasToBeUpdated);
+                updateConfirmed = await DialogOutOfDate(DisplayToastIfUserRejects && dbHasToBeUpdated);
 
             // Declining a voluntary update still returns true, so the caller may go on with the
             // existing data.
-            if (!ex)
+            if (!updateConfirmed)
                 return !(DisplayToastIfUserRejects && dbHasToBeUpdated);
             return await UpdateDB();
         }
@@ -55,12 +55,12 @@ namespace BRIVETO.CP.Auftrag.Helpers
             #region Check the database version
             try
             {
-                var masterDB = new LocalDataDb();
-                var dbDescription = masterDB.GetDbLastDescription();
+                var localDb = new LocalDataDb();
+                var dbDescription = localDb.GetDbLastDescription();
                 // A missing or different database description forces an update, regardless of age.
                 if (string.IsNullOrEmpty(dbDescription) || !dbDescription.Equals(GlobalParameter.DatabaseDescription, StringComparison.InvariantCultureIgnoreCase))
                     return true;
-                var lastUpdated = masterDB.GetDbLastUpdated();
+                var lastUpdated = localDb.GetDbLastUpdated();
 
                 // Update take time. if DB last update is newer than 5 days and the descriptoin is correct do not update
                 if (lastUpdated.HasValue && lastUpdated.Value > DateTime.Now.AddDays(-5)) return false;

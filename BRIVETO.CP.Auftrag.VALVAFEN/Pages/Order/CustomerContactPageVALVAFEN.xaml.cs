@@ -37,11 +37,11 @@ namespace BRIVETO.CP.Auftrag.VALVAFEN.Pages.Order
 
 		/// <summary>
 		/// Static initializers run once per process, so a culture change after the page type is
-		/// first used is not picked up by this field or by cuurentCountryRegionID.
+		/// first used is not picked up by this field or by currentCountryRegionID.
 		/// </summary>
 		private static string currentLanguageID = CustomerContactPageVALVAFEN.GetCurrentLanguageID();
 
-        private static string cuurentCountryRegionID = CustomerContactPageVALVAFEN.GetCurrentCountryRegionID();
+        private static string currentCountryRegionID = CustomerContactPageVALVAFEN.GetCurrentCountryRegionID();
 
 
 		/// <summary>
@@ -136,7 +136,7 @@ namespace BRIVETO.CP.Auftrag.VALVAFEN.Pages.Order
 
 			// This is null when there is no translation for the derived region and language. The
 			// picker then starts with no country selected.
-			var ct = MasterDataDb.CountryTranslations.Where(CT => CT.CountryRegionID == CustomerContactPageVALVAFEN.cuurentCountryRegionID
+			var ct = MasterDataDb.CountryTranslations.Where(CT => CT.CountryRegionID == CustomerContactPageVALVAFEN.currentCountryRegionID
 								&& CT.LanguageID == CustomerContactPageVALVAFEN.currentLanguageID)
 								.FirstOrDefault();
 			
@@ -366,14 +366,14 @@ namespace BRIVETO.CP.Auftrag.VALVAFEN.Pages.Order
 				return;
 			}
 
-			var selecterCountry = (CountryTranslation)this.pickerCountry.SelectedItem;
+			var selectedCountry = (CountryTranslation)this.pickerCountry.SelectedItem;
 
-			if (selecterCountry == null || string.IsNullOrEmpty(selecterCountry.Shortname))
+			if (selectedCountry == null || string.IsNullOrEmpty(selectedCountry.Shortname))
 			{
 				return;
 			}
 
-			this.contactForBinding.COUNTRY = selecterCountry.Shortname;
+			this.contactForBinding.COUNTRY = selectedCountry.Shortname;
 		}
 
 		/// <summary>

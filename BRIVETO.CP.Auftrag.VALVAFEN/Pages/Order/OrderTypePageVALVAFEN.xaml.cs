@@ -155,8 +155,8 @@ namespace BRIVETO.CP.Auftrag.VALVAFEN.Pages.Order
             var picker = sender as Picker;
             // SelectedIndex can be -1 here when the items are cleared, and that would make this
             // indexer throw.
-            var selectedIndex = picker.Items[picker.SelectedIndex];
-            var deliveryType = masterData.GetDeliveryTypeByText(selectedIndex);
+            var selectedText = picker.Items[picker.SelectedIndex];
+            var deliveryType = masterData.GetDeliveryTypeByText(selectedText);
 
             if (deliveryType.DeliveryType_ID == 1 || deliveryType.DeliveryType_ID == 2)
             {

@@ -19,7 +19,7 @@ namespace BRIVETO.CP.Auftrag.Pages.Base
 {
     public partial class ViewOrderBase : ContentPage
     {
-        #region --- Mebmer Variables ---
+        #region --- Member Variables ---
 
         bool showCompletedOrdersOnly;
 
@@ -39,7 +39,7 @@ namespace BRIVETO.CP.Auftrag.Pages.Base
 
         #region --- Properties ---
 
-        public ListView ArticleListView { get => articlesListView; set => articlesListView = value; }
+        public ListView OrderListView { get => ordersListView; set => ordersListView = value; }
 
         #endregion
 
@@ -73,7 +73,7 @@ namespace BRIVETO.CP.Auftrag.Pages.Base
                 });
             }
 
-            ArticleListView.ItemsSource = orderViewModels;
+            OrderListView.ItemsSource = orderViewModels;
         }
 
         protected virtual async void OrderSelected(object sender, SelectedItemChangedEventArgs e)

@@ -142,12 +142,12 @@ namespace BRIVETO.CP.Auftrag.Pages.Login
             // Offline login is possible only if an earlier online login stored a login time
             // together with a key and its salt.
             var isOffLineSet = userModel != null && userModel.LastLogin != default(DateTime) && userModel.KeySalt != null && userModel.Key != null;
-            // Despite its name, this flag is true when the last login is more than 30 days old or
-            // no offline data exists, and then an online login is required. Example: last login 31
-            // days ago gives true; 29 days ago gives false.
-            bool login30DayIsOnLine = true;
+            // True when the last login is more than 30 days old or no offline data exists: then an
+            // online login is required. Example: last login 31 days ago gives true; 29 days ago
+            // gives false.
+            bool onlineLoginRequired = true;
             if (isOffLineSet)
-                login30DayIsOnLine = userModel.LastLogin < DateTime.UtcNow.AddDays(-30);
+                onlineLoginRequired = userModel.LastLogin < DateTime.UtcNow.AddDays(-30);
 
             if (!isTwoFactorResponse)
             {
@@ -157,7 +157,7 @@ namespace BRIVETO.CP.Auftrag.Pages.Login
                 {
                     if (!isOffLineSet)
                         DependencyService.Get<IDialog>().ShowToast(AppResources.ServiceUnavailable, 4000);
-                    else if (login30DayIsOnLine)
+                    else if (onlineLoginRequired)
                         DependencyService.Get<IDialog>().ShowToast(AppResources.ReloginRequired, 4000);
                     else if (AuthenticationHelper.CheckCredentials(userName, txtPassword.Text))
                     {
@@ -174,7 +174,7 @@ namespace BRIVETO.CP.Auftrag.Pages.Login
 
                 // This check runs only after twoFAenabled is known to be non-null, because its
                 // Value is read here.
-                if (CheckForEmptyCredentials(userName, twoFAenabled.Value, login30DayIsOnLine))
+                if (CheckForEmptyCredentials(userName, twoFAenabled.Value, onlineLoginRequired))
                     return;
 
                 if (!CheckForCrossLogin(userName))
@@ -190,7 +190,7 @@ namespace BRIVETO.CP.Auftrag.Pages.Login
             {
                 // With a stored login under 30 days old, the local credential check decides and
                 // the server is never asked.
-                if (!login30DayIsOnLine)
+                if (!onlineLoginRequired)
                 {
                     if (AuthenticationHelper.CheckCredentials(userName, txtPassword.Text))
                     {
@@ -217,7 +217,7 @@ namespace BRIVETO.CP.Auftrag.Pages.Login
                 {
                     if (!isOffLineSet)
                         DependencyService.Get<IDialog>().ShowToast(AppResources.ServiceUnavailable, 4000);
-                    else if (login30DayIsOnLine)
+                    else if (onlineLoginRequired)
                         DependencyService.Get<IDialog>().ShowToast(AppResources.ReloginRequired, 4000);
                     else if (AuthenticationHelper.CheckCredentials(userName, txtPassword.Text))
                     {
@@ -250,7 +250,7 @@ namespace BRIVETO.CP.Auftrag.Pages.Login
 
                 // twoFAenabled is only set on the non-two-factor path. On a two-factor response
                 // that reaches this point, Value is read from null.
-                if (twoFAenabled.Value && login30DayIsOnLine == true && response.twoFactorSettings.MissingTwoFactorCode)
+                if (twoFAenabled.Value && onlineLoginRequired == true && response.twoFactorSettings.MissingTwoFactorCode)
                 {
                     lbl2FACode.IsVisible = true;
                     lblError2FACode.IsVisible = true;
