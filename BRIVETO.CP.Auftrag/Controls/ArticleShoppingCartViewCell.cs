@@ -31,8 +31,7 @@ namespace BRIVETO.CP.Auftrag.Controls
             lblQty.SetBinding(Label.TextProperty, "Menge");
             // Layout bounds only take effect inside an AbsoluteLayout; here the label is placed in
             // the grid at column 3, row 0.
-            var rect = new Rectangle(15, 96.25, 600, 24);
-            AbsoluteLayout.SetLayoutBounds(lblQty, rect);
+            AbsoluteLayout.SetLayoutBounds(lblQty, new Rectangle(15, 96.25, 600, 24));
             GridLayout.Children.Add(lblQty, 3, 0);
 
             // For Auftragsart 3 a sixth row (index 5) is used; InitializeGrid adds that row under

@@ -55,8 +55,6 @@ namespace BRIVETO.CP.Auftrag.Controls
             ColorImage.SetBinding(Image.BackgroundColorProperty,
                 "ShowColorCode");
 
-            object bindingContext = BindingContext;
-
             // Bindings erst bei Initialize() wegen moeglicher Ressource-Einflussnahme
 	        ArticleNumberLabel = new Label();
             ArticleNumberLabel.SetBinding(Label.TextProperty, "ArtNo");

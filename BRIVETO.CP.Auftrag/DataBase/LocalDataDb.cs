@@ -137,10 +137,9 @@ namespace BRIVETO.CP.Auftrag.DataBase
                 var tableName = typeof(T).Name;
                 // The table name comes from the type name, not from any table attribute, so a
                 // model mapped to another name would report false.
-                var commandS = "SELECT name FROM sqlite_master WHERE type='table' AND name='" + tableName + "'";
                 var command = new SQLiteCommand(SqlConnection)
                 {
-                    CommandText = commandS
+                    CommandText = "SELECT name FROM sqlite_master WHERE type='table' AND name='" + tableName + "'"
                 };
                
                 // ExecuteScalar yields null when no row matches, meaning the table is absent.

@@ -115,9 +115,7 @@ namespace BRIVETO.CP.Auftrag.Helpers
         protected async Task<bool> UpdateDB()
         {
             var localDb = new LocalDataDb();
-            IUserDialogs userDialogs = UserDialogs.Instance;
-
-            using (userDialogs.Loading(AppResources.DownloadingDataBase))
+            using (UserDialogs.Instance.Loading(AppResources.DownloadingDataBase))
             {
 
                 var result = await new DatabaseHelper().DatabaseService(SettingsHelper.GetCurrentToken(),

@@ -101,8 +101,7 @@ namespace BRIVETO.CP.Auftrag.ViewModels
 
             foreach (var article in articles)
             {
-                ArticleViewModel articleViewModel = new ArticleViewModel(article);
-                outputCollection.Add(articleViewModel);
+                outputCollection.Add(new ArticleViewModel(article));
             }
 
             return outputCollection;

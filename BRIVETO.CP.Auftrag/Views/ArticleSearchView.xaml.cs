@@ -92,7 +92,7 @@ namespace BRIVETO.CP.Auftrag.Views
 
             // The subscriber must listen on exactly this message name and sender type, or the scan
             // request is silently lost.
-            MessagingCenter.Send<ArticleSearchView, NativeNavigationArgs>(this, "BRIVETO.CP.Auftrag.NativeNavigationMessage", new NativeNavigationArgs(this));
+            MessagingCenter.Send<ArticleSearchView, NativeNavigationArgs>(this, App.NativeNavigationMessage, new NativeNavigationArgs(this));
         }
         protected async void ArticleSelected(object sender, SelectedItemChangedEventArgs e)
         {

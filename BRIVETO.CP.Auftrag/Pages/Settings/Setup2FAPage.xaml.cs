@@ -81,19 +81,18 @@ namespace BRIVETO.CP.Auftrag.Pages.Settings
                 return;
             }
 
-            // This is the same object passed to the constructor, so setting the code also changes
+            // The request is the object passed to the constructor, so setting the code also changes
             // the caller's request.
-            AuthLoginRequest authRequest = request;
-            authRequest.TwoFactorCode = txt2FCode.Text;
+            request.TwoFactorCode = txt2FCode.Text;
 
-            AuthLoginResponse resp = new Framework.Portable.CP.Helpers.WebserviceHelper().ActivateTwoFactor(authRequest);
+            AuthLoginResponse resp = new Framework.Portable.CP.Helpers.WebserviceHelper().ActivateTwoFactor(request);
 
             if (resp.Success)
             {
                 DependencyService.Get<Framework.Portable.CP.DependencyService.IDialog>().ShowToast(AppResources._2FASuccess, 2000);
                 // On success the response from activation, not the original one, is handed to the
                 // login.
-                App.current.Login(authRequest, resp);
+                App.current.Login(request, resp);
                 return;
             }
             else if (resp.twoFactorSettings.MissingTwoFactorCode)

@@ -45,7 +45,7 @@ namespace BRIVETO.CP.Auftrag.Pages.Start
         /// <returns>Liste der Menüelemente</returns>
         protected virtual List<MasterPageItem> InitMasterPageItems()
         {
-            List<MasterPageItem> lstItems = new List<MasterPageItem>(new[]{
+            return new List<MasterPageItem>(new[]{
                 new MasterPageItem { Title = AppResources.ArticleSearch.ToUpper(), IconSource = "Search.png", TargetType = typeof (StartDetailPage) },
 
 
@@ -58,9 +58,6 @@ namespace BRIVETO.CP.Auftrag.Pages.Start
                 new MasterPageItem { Title = AppResources.Logout.ToUpper(), IconSource = "logout_y.png", TargetType = typeof(LogoutPage) }
 
             });
-
-
-            return lstItems;
         }
 
         /// <summary>
@@ -118,7 +115,7 @@ namespace BRIVETO.CP.Auftrag.Pages.Start
             grid.Children.Add(lvMaster, 0, 1);
 
             // The icon is set as the menu page icon.
-            Icon = (FileImageSource)"hamburger.png";
+            Icon = "hamburger.png";
 
             Content = grid;
         }
