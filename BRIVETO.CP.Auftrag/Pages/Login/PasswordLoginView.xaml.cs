@@ -295,7 +295,7 @@ namespace BRIVETO.CP.Auftrag.Pages.Login
 
         /// <summary>
         /// Wenn ein User zum ersten Mal in SCANAPP erfolgreich online eingeloggt worden ist und ob der 2-FA-
-        /// 殌ncode gepr黤t worden ist, wird das Login-Datum gespeichert.
+        /// Code geprüft worden ist, wird das Login-Datum gespeichert.
         /// </summary>
         /// <param name="upn"></param>
         protected void SetLastLogin(string upn)
@@ -332,9 +332,9 @@ namespace BRIVETO.CP.Auftrag.Pages.Login
         }
 
         /// <summary>
-        /// Wenn Username, Password und ggf. 2FA-Code angegebn worden sind, wird das Login durchgef黨rt.
+        /// Wenn Username, Password und ggf. 2FA-Code angegebn worden sind, wird das Login durchgeführt.
         /// Zeigt aber auch Errormeldung an, wenn eine der oben genannten Credentials nicht angegeben worden ist.
-        /// Zeigt auch das 2FA-Code-Feld an, wenn ein 2FA-Code ben鰐igt wird.
+        /// Zeigt auch das 2FA-Code-Feld an, wenn ein 2FA-Code benötigt wird.
         /// </summary>
         /// <param name="username"></param>
         /// <param name="twoFAEnabled"></param>
@@ -384,7 +384,7 @@ namespace BRIVETO.CP.Auftrag.Pages.Login
         }
 
         /// <summary>
-        /// Pr黤t, ob ein User mit aktuell gew鋒lten argumenten einloggen darf
+        /// Prüft, ob ein User mit aktuell gewählten argumenten einloggen darf
         /// (z.B. nach Customer darf nur mit Kundennummer eingelogged werden die mit Zahlen akzeptiert wird)
         /// </summary>
         /// <param name="userName"></param>

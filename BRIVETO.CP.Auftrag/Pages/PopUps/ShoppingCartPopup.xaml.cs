@@ -27,7 +27,7 @@ namespace BRIVETO.CP.Auftrag.Pages.PopUps
         }
 
         /// <summary>
-        /// Event-handler, wenn auf AMount-TextBox das Event "Completed" ausgel周st wird (Enter, OK-Button)
+        /// Event-handler, wenn auf AMount-TextBox das Event "Completed" ausgelöst wird (Enter, OK-Button)
         /// Menge, die im Edit eingegeben wird, berechnen
         /// </summary>
         /// <param name="sender"></param>
@@ -38,8 +38,8 @@ namespace BRIVETO.CP.Auftrag.Pages.PopUps
         }
 
         /// <summary>
-        /// Event-handler, wenn auf den "Mengen抯ufschlie遪Dx"-Button geklickt wird
-        /// Menge mit dem "Mengen抯ufschlie遪Dx" berechnen
+        /// Event-handler, wenn auf den "+"-Button geklickt wird
+        /// Menge mit dem "+" berechnen
         /// </summary>
         /// <param name="sender"></param>
         /// <param name="e"></param>
@@ -49,8 +49,8 @@ namespace BRIVETO.CP.Auftrag.Pages.PopUps
         }
 
         /// <summary>
-        /// Event-handler, wenn auf den "Mengenabschlie遪Dx"-Button geklickt wird
-        /// Menge mit dem "Mengenabschlie遪Dx" berechnen
+        /// Event-handler, wenn auf den "-"-Button geklickt wird
+        /// Menge mit dem "-" berechnen
         /// </summary>
         /// <param name="sender"></param>
         /// <param name="e"></param>
@@ -60,8 +60,8 @@ namespace BRIVETO.CP.Auftrag.Pages.PopUps
         }
 
         /// <summary>
-        /// Event-handler, wenn auf den "F黦 den Auftrag 殎dern"-Button geklickt wird
-        /// Mengen und Preise 殎dern und speichern
+        /// Event-handler, wenn auf den "OK"-Button geklickt wird
+        /// Mengen und Preise ändern und speichern
         /// </summary>
         /// <param name="sender"></param>
         /// <param name="e"></param>
@@ -90,7 +90,7 @@ namespace BRIVETO.CP.Auftrag.Pages.PopUps
 
         /// <summary>
         /// Event-handler, wenn auf den "Artikel entfernen"-Button geklickt wird
-        /// vollst鋘dige Artikelposition entfernen
+        /// vollständige Artikelposition entfernen
         /// </summary>
         /// <param name="sender"></param>
         /// <param name="e"></param>
@@ -113,7 +113,7 @@ namespace BRIVETO.CP.Auftrag.Pages.PopUps
         }
 
         /// <summary>
-        /// PopUp schlie遪D
+        /// PopUp schließen
         /// </summary>
         private async void DismissPopUp()
         {
