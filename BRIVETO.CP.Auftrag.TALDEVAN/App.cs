@@ -10,7 +10,7 @@ namespace BRIVETO.CP.Auftrag.TALDEVAN
             Initialize();
         }
 
-        public void Initialize()
+        public new void Initialize()
         {
             // Static setting, so it applies process-wide.
             Framework.Portable.CP.Shared.GlobalParameter.DatabaseDescription =
