@@ -13,12 +13,12 @@ namespace BRIVETO.CP.Auftrag.Controls
             base.Initialize();
 
             // The label is created and bound but never added to the grid, so it is not shown.
-            var lbl1 = new Label()
+            var lblPackUnit2 = new Label()
             {
                 FontSize = 18
             };
-            lbl1.SetBinding(Label.TextProperty, "Article.ShowPackUnit2");
-            Grid.SetColumnSpan(lbl1, 2);
+            lblPackUnit2.SetBinding(Label.TextProperty, "Article.ShowPackUnit2");
+            Grid.SetColumnSpan(lblPackUnit2, 2);
         }
     }
 }

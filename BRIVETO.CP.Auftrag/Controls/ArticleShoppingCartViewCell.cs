@@ -15,13 +15,13 @@ namespace BRIVETO.CP.Auftrag.Controls
         {
             base.Initialize();
 
-            var lbl1 = new Label()
+            var lblPackUnit2 = new Label()
             {
                 FontSize = 18 
             };
             // Like the search cell's label, this one is never added to a layout.
-            lbl1.SetBinding(Label.TextProperty, "ShowPackUnit2");
-            Grid.SetColumnSpan(lbl1, 2);
+            lblPackUnit2.SetBinding(Label.TextProperty, "ShowPackUnit2");
+            Grid.SetColumnSpan(lblPackUnit2, 2);
             
             var lblQty = new Label()
             {
@@ -38,7 +38,7 @@ namespace BRIVETO.CP.Auftrag.Controls
             // the same condition.
             if (ShoppingCartHelper.Order.Auftragsart == 3)
             {
-                var lblx = new Label()
+                var lbl99Caption = new Label()
                     {
                         Text = "99",
                         FontSize = 18
@@ -48,7 +48,7 @@ namespace BRIVETO.CP.Auftrag.Controls
                         FontSize = 18
                     };
                 lbl99.SetBinding(Label.TextProperty, "is99");
-                GridLayout.Children.Add(lblx, 1, 5);
+                GridLayout.Children.Add(lbl99Caption, 1, 5);
                 GridLayout.Children.Add(lbl99, 3, 5);
 
             }
