@@ -189,7 +189,7 @@ namespace BRIVETO.CP.Auftrag.VALVAFEN.Pages.Order
 
 				// This is null when no contact is marked primary. The page then selects index 0
 				// and binds to null.
-				this.contactForBinding = this.contacts.Find(m => m.PRIMARY_CONTACT != null && m.PRIMARY_CONTACT == 1);
+				this.contactForBinding = this.contacts.Find(m => m.PRIMARY_CONTACT == 1);
 			}
 
 			foreach (var contact in this.contacts)
